@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class CityGroup
+{
+    public BuilType builType;
+    public int countW;
+    public int countH;
+
+    public Vector3 size;
+    public float distance;
+}

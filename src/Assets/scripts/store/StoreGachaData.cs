@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class StoreGachaData : GachaData
+{
+    public StoreType storeType;
+    public PlayerData player;
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class FontManager : MonoBehaviour
+{
+	public Font fontNumber;
+
+	public Font fontNumberAnim;
+
+	public Font fontTextAnim;
+
+
+	public void Init()
+	{
+	}
+}
