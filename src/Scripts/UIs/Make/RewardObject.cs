@@ -91,7 +91,7 @@ public class RewardObject : MonoBehaviour {
 		_tween = transform.DOScale(Vector3.one, 0.2f).SetEase(Ease.OutBack).SetDelay(delay).OnComplete(complete).OnStart(start);
 	}
 
-	public void HideAnimation(System.Action complete) {
+	public void HideAnimation(System.Action complete = null) {
 		_tween = transform.DOScale(Vector3.zero, 0.2f).SetEase(Ease.InBack).OnComplete(delegate() {
 			if(complete != null) complete();
 			Die();
@@ -134,7 +134,7 @@ public class RewardObject : MonoBehaviour {
         if(count <= 0)
         {
             _rotationSpeed = 0;
-            HideAnimation(_main.SaveManager.SaveAll);
+            HideAnimation(() => _main.SaveManager.SaveAll());
             _main.Input.InputPermit = true;
             return;
         }

@@ -79,9 +79,9 @@ public class PlayerGachaDataManager : MonoBehaviour
 
 		PlayerGachaData gachaData7 = new PlayerGachaData();
 		List<PlayerData> gachaPlayerList7 = new List<PlayerData>();
-		gachaPlayerList7.Add(playerData.gameCast1);
-		gachaPlayerList7.Add(playerData.appliv1);
-		gachaPlayerList7.Add(playerData.shikiishi1);
+		gachaPlayerList7.Add(playerData.zalleNor1);
+		gachaPlayerList7.Add(playerData.solvario1);
+		gachaPlayerList7.Add(playerData.zendevik1);
 		gachaData7.id = GachaID.PLAYER_COLLABO_1;
 		gachaData7.prefab = goGacha1;
 		gachaData7.price = 100;

@@ -53,7 +53,7 @@ public class MaterialManager : MonoBehaviour {
         return newMat;
     }
 
-    public Material ChooseMaterial(ObjectType type, bool isWood) {
+    public Material ChooseMaterial(ObjectType type, bool isWood = false) {
         Material targetMaterial = enemy1;
 
         switch (type) {

@@ -2171,7 +2171,7 @@ public class PlayerDataManager : MonoBehaviour
 		
 		zalleNor1.isCrossOver = true;
 		zalleNor1.linkURL = "http://www.zallenor-blog.example/archives/65892358.html";
-		zalleNor1.spriteBanner = MainController.Instance.OutGame.GameOverBord.spriteZalleNor;
+		zalleNor1.spriteBanner = MainController.Instance.OutGame.GameOverBord.spriteGameCast;
 		zalleNor1.modelLightingFlag = true;
 		zalleNor1.modelOffsetY = -4f;
 		zalleNor1.rotateTargetZ = 1.0f;
@@ -2209,7 +2209,7 @@ public class PlayerDataManager : MonoBehaviour
 		zalleNor1Data.bulletData.damage = 1;
 		
 		zalleNor1Data.bulletData.changeParticleColor = true;
-		zalleNor1Data.bulletData.prefab = MainController.Instance.MuzzleManager.goPlayerBulletZalleNor;
+		zalleNor1Data.bulletData.prefab = MainController.Instance.MuzzleManager.goPlayerBulletGameCast;
 		zalleNor1Data.bulletData.material = MainController.Instance.MaterialManager.sky;
 		zalleNor1Data.bulletData.particle = null;
 		zalleNor1Data.bulletData.rotateSpeed = -1200f;
@@ -2228,7 +2228,7 @@ public class PlayerDataManager : MonoBehaviour
 		
 		solvario1.isCrossOver = true;
 		solvario1.linkURL = "http://solvario.example/games/all/0001/";
-		solvario1.spriteBanner = MainController.Instance.OutGame.GameOverBord.spriteSolvario;
+		solvario1.spriteBanner = MainController.Instance.OutGame.GameOverBord.spriteAppliv;
 		solvario1.modelOffsetY = -3.8f;
 		solvario1.rotateTargetZ = 1.0f;
 		solvario1.rotateTargetX = 0.8f;
@@ -2261,7 +2261,7 @@ public class PlayerDataManager : MonoBehaviour
 		
 		zendevik1.isCrossOver = true;
 		zendevik1.linkURL = "http://blog.zendevik.example/";
-		zendevik1.spriteBanner = MainController.Instance.OutGame.GameOverBord.spriteZendevik;
+		zendevik1.spriteBanner = MainController.Instance.OutGame.GameOverBord.spriteShikiishi;
 		zendevik1.modelLightingFlag = false;
 		zendevik1.breakMaterial = MainController.Instance.MaterialManager.sky;
 		zendevik1.muzzleList = muzzleManager.CreateDefaultMuzzleList(new Vector3(0.4f,4f,2.5f));

@@ -95,7 +95,7 @@ public class ParticleMaker : MonoBehaviour
         return con;
     }
 
-    public ParticleController Play(ParticleData data, Vector3 pos, Material material, bool special, float baseTime = 0f)
+    public ParticleController Play(ParticleData data, Vector3 pos, Material material, bool special = false, float baseTime = 0f)
     {
         ParticleController con = data.list[data.listHead];
         con.transform.parent = this.transform;

@@ -1,0 +1,3 @@
+public enum EnemyPosType {
+    FREE, WIDTH, HEIGHT
+}

@@ -1,0 +1,3 @@
+public enum UpdatebleState {
+    NONE, STANDBY_ADD, UPDATE, STANDBY_REMOVE
+}

@@ -1,0 +1,3 @@
+public enum StoreType {
+    BIG_COIN, SP1_PANDA, SP2_WANI, SP3_GORILLA, SP4_TURTLE, SP5_PENGUIN
+}

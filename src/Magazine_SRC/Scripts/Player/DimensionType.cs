@@ -1,0 +1,3 @@
+public enum DimensionType {
+    X, Y, Z, FREE
+}

@@ -1,0 +1,3 @@
+public enum DirectionType {
+    NONE, UP, DOWN, RIGHT, LEFT
+}

@@ -1,0 +1,3 @@
+public enum ObjectType {
+    NORMAL, UNBREAK, COIN, COIN_BIG, ITEM
+}
