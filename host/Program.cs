@@ -11,7 +11,7 @@ using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
-public static class Program
+internal static class Program
 {
 	private static int _errorsShown;
 
@@ -151,12 +151,24 @@ public static class Program
 			+ v.z.ToString("0.##", CultureInfo.InvariantCulture);
 	}
 
-	// the exceptions that the engine caught (and printed on stderr) since the last command, one line each
+	// the exceptions that the engine caught (and printed on stderr) since the last command: one line each, the
+	// same one thrown again and again (each frame) once with its count
 	private static void PrintErrors()
 	{
+		var lines = new System.Collections.Generic.List<string>();
+		var counts = new System.Collections.Generic.Dictionary<string, int>();
 		for (; _errorsShown < Engine.Errors.Count; _errorsShown++) {
 			Exception e = Engine.Errors[_errorsShown];
-			Console.WriteLine("engine error: " + e.GetType().Name + ": " + e.Message + At(e));
+			string line = "engine error: " + e.GetType().Name + ": " + e.Message + At(e);
+			if (counts.ContainsKey(line)) {
+				counts[line]++;
+			} else {
+				counts[line] = 1;
+				lines.Add(line);
+			}
+		}
+		foreach (string line in lines) {
+			Console.WriteLine(counts[line] > 1 ? line + " x" + counts[line] : line);
 		}
 	}
 

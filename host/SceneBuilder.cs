@@ -5,6 +5,7 @@
 // Art is missing: materials, sprites and fonts are blank and named.
 using System;
 using System.Reflection;
+using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -17,8 +18,13 @@ public static class SceneBuilder
 	// a new scene: the engine is cleared, everything is built, then MainController wakes up (Awake → InitAll)
 	public static MainController Build()
 	{
+		// as a new start of the app: no object, tween or static state of the game left from a scene before
 		Engine.Clear();
+		DOTween.KillAll();
 		MainController.Instance = null;
+		foreach (string name in new[] { "m_StoreController", "m_StoreExtensionProvider" }) {
+			typeof(Purchaser).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+		}
 
 		GameObject holder = new GameObject("Prefabs");
 		holder.SetActive(false);
@@ -123,7 +129,6 @@ public static class SceneBuilder
 		EnemyRotationAttachment rotate = Child(contents.transform, "Rotate").AddComponent<EnemyRotationAttachment>();
 		rotate.dimension = DimensionType.Y;
 		rotate.speed = 100f;
-		Mesh(rotate.transform, "Mesh", "gift");
 		GameObject text = Child(go.transform, "Text");
 		text.transform.localPosition = new Vector3(0f, 4f, 0f);
 		text.AddComponent<TextMesh>();
@@ -170,16 +175,16 @@ public static class SceneBuilder
 
 	private static GameObject EnemyPrefab(string name)
 	{
+		// the hit box stands as high as the muzzles of the characters (y 2 to 5)
 		GameObject go = Prefab("Enemy" + name);
-		Box(go, new Vector3(0f, 1f, 0f), new Vector3(2f, 2f, 2f));
+		Box(go, new Vector3(0f, 3f, 0f), new Vector3(3f, 6f, 3f));
 		go.AddComponent<EnemyController>();
-		Mesh(go.transform, "Mesh", "enemy");
 
 		if (Array.IndexOf(ShootingEnemies, name) >= 0) {
 			// MuzzleController.SetParams looks for a RotateMuzzleController under its parent's parent (syncAngle)
 			GameObject muzzles = Child(go.transform, "Muzzles");
 			GameObject muzzle = Child(muzzles.transform, "Muzzle");
-			muzzle.transform.localPosition = new Vector3(0f, 1f, 1f);
+			muzzle.transform.localPosition = new Vector3(0f, 3f, 1.5f);
 			muzzle.AddComponent<MuzzleController>();
 			if (name == "Drone") {
 				Child(go.transform, "RotateMuzzle").AddComponent<RotateMuzzleController>().speedY = 5f;
@@ -205,20 +210,18 @@ public static class SceneBuilder
 		go.AddComponent<CityPositionManager>();
 		CityMaker maker = go.AddComponent<CityMaker>();
 
-		// a building grows by its scale: a unit box standing on the ground
+		// a building grows by its scale: a box standing on the ground, twice as high as the building, so that the
+		// characters' shots (y 2 to 5) meet the low ones too
 		GameObject buil = Prefab("Building");
-		Box(buil, new Vector3(0f, 0.5f, 0f), Vector3.one);
+		Box(buil, new Vector3(0f, 1f, 0f), new Vector3(1f, 2f, 1f));
 		buil.AddComponent<BuildingController>();
-		Mesh(buil.transform, "Mesh", "city").transform.localPosition = new Vector3(0f, 0.5f, 0f);
 		maker.prefabBuil = buil;
 
 		GameObject wood = Prefab("Wood");
-		Box(wood, new Vector3(0f, 0.5f, 0f), Vector3.one);
+		Box(wood, new Vector3(0f, 1f, 0f), new Vector3(1f, 2f, 1f));
 		wood.AddComponent<WoodController>();
-		GameObject stem = Child(wood.transform, "Stem");
-		Mesh(stem.transform, "Mesh", "wood1");
-		GameObject branch = Child(wood.transform, "Branch_0");
-		Mesh(branch.transform, "Reaf", "wood2");
+		Child(Child(wood.transform, "Stem").transform, "Mesh");
+		Child(Child(wood.transform, "Branch_0").transform, "Reaf");
 		maker.prefabWood = wood;
 	}
 
@@ -294,7 +297,7 @@ public static class SceneBuilder
 		Child(go.transform, "StoreGachas");
 		Child(go.transform, "ModeGachas");
 
-		PlayerDataManager players0 = go.AddComponent<PlayerDataManager>();
+		PlayerDataManager playerData = go.AddComponent<PlayerDataManager>();
 		go.AddComponent<ModelPlayerMaker>();
 		go.AddComponent<PlayerGachaMaker>();
 		go.AddComponent<ItemGachaMaker>();
@@ -309,7 +312,7 @@ public static class SceneBuilder
 
 		// every character prefab field (goHuman1, goBear0 … goSpPenguin)
 		foreach (FieldInfo f in PrefabFields(typeof(PlayerDataManager))) {
-			f.SetValue(players0, PlayerPrefab(f.Name.Substring(2)));
+			f.SetValue(playerData, PlayerPrefab(f.Name.Substring(2)));
 		}
 
 		playerGachas.goGacha1 = GachaPrefab("PlayerGacha");
@@ -328,10 +331,11 @@ public static class SceneBuilder
 	private static GameObject PlayerPrefab(string name)
 	{
 		GameObject go = Prefab("Player" + name);
-		go.tag = "COLLIDER_PLAYER";
-		Box(go, new Vector3(0f, 1f, 0f), new Vector3(2f, 2f, 2f));
+		Box(go, new Vector3(0f, 2f, 0f), new Vector3(2f, 4f, 2f));
 		go.AddComponent<PlayerController>();
-		Mesh(go.transform, "Mesh", "player");
+		// the look, which the models in the gacha machines copy (ModelPlayerController)
+		GameObject body = Child(go.transform, "Body");
+		Mesh(body.transform, "Mesh", "player");
 
 		// the lives shown over the character in the yard
 		GameObject counter = Child(go.transform, "LifeCounter");
@@ -348,7 +352,6 @@ public static class SceneBuilder
 		GameObject go = Prefab(name);
 		Box(go, new Vector3(0f, 2f, 0f), new Vector3(4f, 4f, 4f));
 		go.AddComponent<HitObject>();
-		Mesh(go.transform, "Mesh", "gacha");
 		GameObject texts = Child(go.transform, "Texts");
 		TextMeshChild(texts.transform, "TextPrice", new Vector3(0f, 5f, -2f));
 		if (name.StartsWith("ItemGacha")) {
@@ -359,9 +362,17 @@ public static class SceneBuilder
 		return go;
 	}
 
+	// the stage: its scale is the stage's size (BGRect); the walls on both sides stop the bullets (COLLIDER_BG)
 	private static void BuildBackGround(Transform root)
 	{
-		Child(root, "BackGround").AddComponent<BackGroundController>();
+		GameObject go = Child(root, "BackGround");
+		go.transform.localScale = new Vector3(120f, 1f, 400f);
+		foreach (float side in new[] { -0.5f, 0.5f }) {
+			GameObject wall = Child(go.transform, side < 0f ? "WallL" : "WallR");
+			wall.tag = "COLLIDER_BG";
+			Box(wall, new Vector3(side, 5f, 0f), new Vector3(0.05f, 10f, 1f));
+		}
+		go.AddComponent<BackGroundController>();
 	}
 
 	private static void BuildPursuer(Transform root)
@@ -377,9 +388,13 @@ public static class SceneBuilder
 		pursuer.prefabSprite = sprite;
 	}
 
+	// the line before the gacha machines where a run begins, and its word
 	private static void BuildYardLine(Transform root)
 	{
-		Child(root, "YardLine").AddComponent<YardLineController>();
+		GameObject go = Child(root, "YardLine");
+		Child(go.transform, "Line").AddComponent<SpriteRenderer>();
+		TextMeshChild(go.transform, "Text", new Vector3(0f, 0.5f, -2f));
+		go.AddComponent<YardLineController>();
 	}
 
 	private static void BuildSoundMaker(Transform root)
@@ -524,19 +539,54 @@ public static class SceneBuilder
 		return bord;
 	}
 
+	// the score, the top score of the mode, the mode tag, the coins and their icon (the target of flying coins,
+	// from the top right corner), and the score texts that pop up (AddScoreMaker.prefab)
 	private static void BuildScore(Transform canvas)
 	{
-		UI(canvas, "Score").AddComponent<ScoreController>();
+		GameObject go = UI(canvas, "Score");
+		UIText(go.transform, "TextScore");
+		UIText(go.transform, "TextTop");
+		UIText(go.transform, "TextMode");
+		UIText(go.transform, "TextCoin");
+		Image coin = UIImage(go.transform, "ImgCoin");
+		coin.rectTransform.anchorMin = new Vector2(1f, 1f);
+		coin.rectTransform.anchorMax = new Vector2(1f, 1f);
+		coin.rectTransform.anchoredPosition3D = new Vector3(-60f, -60f, 0f);
+
+		AddScoreMaker addScore = UI(go.transform, "AddScore").AddComponent<AddScoreMaker>();
+		GameObject prefab = UIPrefab("AddScoreText");
+		prefab.AddComponent<AddScoreController>();
+		UIImage(prefab.transform, "Icon");
+		UIText(prefab.transform, "Text");
+		addScore.prefab = prefab;
+
+		go.AddComponent<ScoreController>();
 	}
 
 	private static void BuildGuid(Transform canvas)
 	{
-		UI(canvas, "Guid").AddComponent<GuidController>();
+		GameObject go = UI(canvas, "Guid");
+		UIText(go.transform, "Text");
+		go.AddComponent<GuidController>();
 	}
 
+	// the menu between runs: each item a label and a button; the pause button of a run
 	private static void BuildIngameUI(Transform canvas)
 	{
-		UI(canvas, "IngameUI").AddComponent<IngameUIController>();
+		GameObject go = UI(canvas, "IngameUI");
+		GameObject menus = UI(go.transform, "Menus");
+		foreach (string item in new[] { "Lang", "Sound", "Steering", "Reminders", "Reviews" }) {
+			GameObject one = UI(menus.transform, item);
+			UIText(one.transform, "Text");
+			UIButton(one.transform);
+		}
+		GameObject restore = UI(menus.transform, "Restore");
+		UIText(restore.transform, "Text1");
+		UIText(restore.transform, "Text2");
+		UIButton(restore.transform);
+		UIButton(UI(menus.transform, "Leaderboard").transform);
+		UIButton(UI(go.transform, "Pause").transform);
+		go.AddComponent<IngameUIController>();
 	}
 
 	private static void BuildDialogBord(Transform canvas)
@@ -549,9 +599,16 @@ public static class SceneBuilder
 		bord.contents = contents;
 	}
 
+	// the words that come and go: the word, an item with its icon, the name of a new character
 	private static void BuildTextMaker(Transform canvas)
 	{
-		UI(canvas, "TextMaker").AddComponent<TextMaker>();
+		GameObject go = UI(canvas, "TextMaker");
+		UIText(go.transform, "TextWord");
+		GameObject items = UI(go.transform, "Items");
+		UIImage(items.transform, "Icon");
+		UIText(items.transform, "Text");
+		UIText(go.transform, "TextSP");
+		go.AddComponent<TextMaker>();
 	}
 
 	#endregion

@@ -14,7 +14,6 @@ public class UtilityTests
     static T Make<T>() where T : Component
     {
         Engine.Clear();
-        DG.Tweening.DOTween.KillAll();
         UpdateManager.Init();
         return new GameObject("test").AddComponent<T>();
     }

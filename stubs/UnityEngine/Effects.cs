@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): ParticleSystem and the legacy Animation component. Nothing is
 // shown; each keeps its clock in game time: a particle system plays for its duration (main.duration, 1 s
-// unless set; forever if main.loop) after Play, or after its object is switched on (playOnAwake); an animation
-// state runs its clip's length at its speed, then stops.
+// unless set) after Play, or after its object is switched on (playOnAwake); an animation state runs its
+// clip's length at its speed, then stops.
 using System;
 using System.Collections.Generic;
 
@@ -10,8 +10,6 @@ namespace UnityEngine
     public sealed class ParticleSystem : Component
     {
         private float _duration = 1f;
-        private bool _loop;
-        private bool _playOnAwake = true;
         private float _speed = 1f;
         private bool _playing;
         private float _time;
@@ -30,24 +28,6 @@ namespace UnityEngine
             {
                 get { return _system._duration; }
                 set { _system._duration = value; }
-            }
-
-            public bool loop
-            {
-                get { return _system._loop; }
-                set { _system._loop = value; }
-            }
-
-            public bool playOnAwake
-            {
-                get { return _system._playOnAwake; }
-                set { _system._playOnAwake = value; }
-            }
-
-            public float simulationSpeed
-            {
-                get { return _system._speed; }
-                set { _system._speed = value; }
             }
         }
 
@@ -75,15 +55,10 @@ namespace UnityEngine
             set { _speed = value; }
         }
 
+        // starts from the beginning unless it is already playing; the systems of the children too
         public void Play()
         {
-            Play(true);
-        }
-
-        // starts from the beginning unless it is already playing; the systems of the children too
-        public void Play(bool withChildren)
-        {
-            foreach (ParticleSystem ps in Systems(withChildren)) {
+            foreach (ParticleSystem ps in Systems()) {
                 if (!ps._playing) {
                     ps._time = 0f;
                     ps._playing = true;
@@ -91,27 +66,18 @@ namespace UnityEngine
             }
         }
 
+        // the systems of the children stop too
         public void Stop()
         {
-            Stop(true);
-        }
-
-        public void Stop(bool withChildren)
-        {
-            foreach (ParticleSystem ps in Systems(withChildren)) {
+            foreach (ParticleSystem ps in Systems()) {
                 ps._playing = false;
             }
         }
 
+        // this system or one of its children's is playing (no particle outlives its system here)
         public bool IsAlive()
         {
-            return IsAlive(true);
-        }
-
-        // playing (no particle outlives the system here); with children: this one or any below it
-        public bool IsAlive(bool withChildren)
-        {
-            foreach (ParticleSystem ps in Systems(withChildren)) {
+            foreach (ParticleSystem ps in Systems()) {
                 if (ps._playing) {
                     return true;
                 }
@@ -119,9 +85,9 @@ namespace UnityEngine
             return false;
         }
 
-        private IEnumerable<ParticleSystem> Systems(bool withChildren)
+        private ParticleSystem[] Systems()
         {
-            if (!withChildren || _gameObject is null) {
+            if (_gameObject is null) {
                 return new[] { this };
             }
             return _gameObject.GetComponentsInChildren<ParticleSystem>(true);
@@ -133,7 +99,7 @@ namespace UnityEngine
                 return;
             }
             _time += dt * _speed;
-            if (!_loop && _time >= _duration) {
+            if (_time >= _duration) {
                 _time = _duration;
                 _playing = false;
             }
@@ -144,13 +110,11 @@ namespace UnityEngine
             Engine.s_clocks.Add(this);
         }
 
-        // switching the object on starts it again from the beginning (playOnAwake), off stops it
+        // switching the object on starts it again from the beginning (Unity's playOnAwake), off stops it
         internal override void OnEngineEnable()
         {
-            if (_playOnAwake) {
-                _time = 0f;
-                _playing = true;
-            }
+            _time = 0f;
+            _playing = true;
         }
 
         internal override void OnEngineDisable()
@@ -164,8 +128,6 @@ namespace UnityEngine
             base.CopyFrom(source, map);
             var ps = (ParticleSystem)source;
             _duration = ps._duration;
-            _loop = ps._loop;
-            _playOnAwake = ps._playOnAwake;
             _speed = ps._speed;
         }
     }
@@ -204,11 +166,6 @@ namespace UnityEngine
         public string name
         {
             get { return _name; }
-        }
-
-        public float length
-        {
-            get { return _clip is null ? 0f : _clip.length; }
         }
 
         public float time
@@ -304,7 +261,8 @@ namespace UnityEngine
                     continue;
                 }
                 s.time += dt * s.speed;
-                if (s.time >= s.length || s.time < 0f) {
+                float length = s.clip is null ? 0f : s.clip.length;
+                if (s.time >= length || s.time < 0f) {
                     s._playing = false;
                     s.time = 0f;
                 }

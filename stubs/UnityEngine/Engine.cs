@@ -55,7 +55,7 @@ namespace UnityEngine
             }
         }
 
-        // a new, empty scene: every object goes at once; time, input, frame count and Errors start again
+        // a new, empty scene: every object and tween goes at once; time, input, frame count and Errors start again
         public static void Clear()
         {
             foreach (GameObject go in s_objects.ToArray()) {
@@ -77,6 +77,7 @@ namespace UnityEngine
             Time.Reset();
             Input.Reset();
             Errors.Clear();
+            DG.Tweening.DOTween.KillAll();
         }
 
         // the mouse (or the one finger) as the next frame will see it; calls between two frames that change
@@ -113,7 +114,13 @@ namespace UnityEngine
         {
             Errors.Add(e);
             Console.Error.WriteLine(e.GetType().Name + ": " + e.Message);
-            Console.Error.WriteLine(e.StackTrace);
+            foreach (string line in (e.StackTrace ?? "").Split('\n')) {
+                string frame = line.TrimEnd();
+                // the reflection call that delivered the message is the engine's, not the game's
+                if (frame.Length > 0 && !frame.Contains("System.Reflection.") && !frame.Contains("InvokeStub_")) {
+                    Console.Error.WriteLine(frame);
+                }
+            }
         }
 
         internal static object Call(MethodInfo method, object target, object[] args)
@@ -173,6 +180,9 @@ namespace UnityEngine
         // active and switches off what became inactive; all flags are set before any message is sent
         internal static void RefreshActive(GameObject go)
         {
+            if (ActiveFor(go) == go._activeInHierarchy) {
+                return;
+            }
             var changed = new List<GameObject>();
             Recompute(go, changed);
             foreach (GameObject g in changed) {
@@ -196,10 +206,15 @@ namespace UnityEngine
             }
         }
 
-        private static void Recompute(GameObject go, List<GameObject> changed)
+        private static bool ActiveFor(GameObject go)
         {
             Transform parent = go._transform._parent;
-            bool active = !go._destroyed && go._activeSelf && (parent is null || parent._gameObject._activeInHierarchy);
+            return !go._destroyed && go._activeSelf && (parent is null || parent._gameObject._activeInHierarchy);
+        }
+
+        private static void Recompute(GameObject go, List<GameObject> changed)
+        {
+            bool active = ActiveFor(go);
             if (active == go._activeInHierarchy) {
                 return;
             }

@@ -275,7 +275,7 @@ namespace UnityEngine
             set { _enabled = value; }
         }
 
-        public bool isActiveAndEnabled
+        internal bool isActiveAndEnabled
         {
             get { return _enabled && !(_gameObject is null) && _gameObject._activeInHierarchy; }
         }
@@ -301,7 +301,7 @@ namespace UnityEngine
             }
             if (_destroyed || _gameObject is null || !_gameObject._activeInHierarchy) {
                 Engine.Report(new InvalidOperationException(
-                    "Coroutine couldn't be started because the the game object '" + name + "' is inactive!"));
+                    "Coroutine couldn't be started because the game object '" + name + "' is inactive!"));
                 return null;
             }
             var co = new Coroutine(this, routine);
@@ -493,17 +493,19 @@ namespace UnityEngine
             return GetComponentInChildren<T>(false);
         }
 
+        // as the Unity the game was made with: the object itself is searched even while inactive (the gift boxes
+        // look up their TextMesh right after switching themselves off); its inactive children are skipped
         public T GetComponentInChildren<T>(bool includeInactive)
         {
-            if (!includeInactive && !_activeInHierarchy) {
-                return default(T);
-            }
             foreach (Component c in _components) {
                 if (c is T t) {
                     return t;
                 }
             }
             foreach (Transform child in _transform._children) {
+                if (!includeInactive && !child._gameObject._activeSelf) {
+                    continue;
+                }
                 T found = child._gameObject.GetComponentInChildren<T>(includeInactive);
                 if (!(found is null)) {
                     return found;
@@ -526,15 +528,15 @@ namespace UnityEngine
 
         private void CollectInChildren<T>(List<T> list, bool includeInactive)
         {
-            if (!includeInactive && !_activeInHierarchy) {
-                return;
-            }
             foreach (Component c in _components) {
                 if (c is T t) {
                     list.Add(t);
                 }
             }
             foreach (Transform child in _transform._children) {
+                if (!includeInactive && !child._gameObject._activeSelf) {
+                    continue;
+                }
                 child._gameObject.CollectInChildren(list, includeInactive);
             }
         }

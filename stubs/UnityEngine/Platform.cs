@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): the phone around the game. Screen (1080 x 1920 at 420 dpi
 // unless set), Application (an Android phone; language from GAME_LANGUAGE, data folder from GAME_DATA_DIR),
-// PlayerPrefs (kept in a file in the data folder), Resources (blank placeholders: the art is missing), Debug,
+// PlayerPrefs (its file in the data folder), Resources (blank placeholders: the art is missing), Debug,
 // and Handheld's activity indicator. What a phone would show or open is printed on standard output.
 using System;
 using System.Collections.Generic;
@@ -161,91 +161,14 @@ namespace UnityEngine
         }
     }
 
-    // the preferences, kept in PlayerPrefs.json in the data folder; Save writes them
+    // the preferences file, PlayerPrefs.json in the data folder. The game sets no preference (its data goes
+    // through ES2) and only asks for a Save, which writes the file of the preferences kept: none
     public static class PlayerPrefs
     {
-        private sealed class Store
-        {
-            public Dictionary<string, int> ints = new Dictionary<string, int>();
-            public Dictionary<string, float> floats = new Dictionary<string, float>();
-            public Dictionary<string, string> strings = new Dictionary<string, string>();
-        }
-
-        private static Store s_store;
-        private static string s_path;
-
-        private static Store Current
-        {
-            get
-            {
-                string path = Path.Combine(Application.persistentDataPath, "PlayerPrefs.json");
-                if (s_store is null || s_path != path) {
-                    s_path = path;
-                    s_store = File.Exists(path) ? JsonConvert.DeserializeObject<Store>(File.ReadAllText(path)) : null;
-                    if (s_store is null) {
-                        s_store = new Store();
-                    }
-                }
-                return s_store;
-            }
-        }
-
-        public static void SetInt(string key, int value)
-        {
-            Remove(key);
-            Current.ints[key] = value;
-        }
-
-        public static int GetInt(string key, int defaultValue = 0)
-        {
-            int v;
-            return Current.ints.TryGetValue(key, out v) ? v : defaultValue;
-        }
-
-        public static void SetFloat(string key, float value)
-        {
-            Remove(key);
-            Current.floats[key] = value;
-        }
-
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            float v;
-            return Current.floats.TryGetValue(key, out v) ? v : defaultValue;
-        }
-
-        public static void SetString(string key, string value)
-        {
-            Remove(key);
-            Current.strings[key] = value ?? "";
-        }
-
-        public static string GetString(string key, string defaultValue = "")
-        {
-            string v;
-            return Current.strings.TryGetValue(key, out v) ? v : defaultValue;
-        }
-
-        public static bool HasKey(string key)
-        {
-            Store s = Current;
-            return s.ints.ContainsKey(key) || s.floats.ContainsKey(key) || s.strings.ContainsKey(key);
-        }
-
         public static void Save()
         {
-            Store s = Current;
-            string temp = s_path + ".tmp";
-            File.WriteAllText(temp, JsonConvert.SerializeObject(s, Formatting.Indented));
-            File.Move(temp, s_path, true);
-        }
-
-        private static void Remove(string key)
-        {
-            Store s = Current;
-            s.ints.Remove(key);
-            s.floats.Remove(key);
-            s.strings.Remove(key);
+            string path = Path.Combine(Application.persistentDataPath, "PlayerPrefs.json");
+            File.WriteAllText(path, JsonConvert.SerializeObject(new Dictionary<string, object>()));
         }
     }
 
@@ -298,16 +221,6 @@ namespace UnityEngine
         public static void Log(object message)
         {
             Console.WriteLine(message is null ? "Null" : message.ToString());
-        }
-
-        public static void LogWarning(object message)
-        {
-            Console.WriteLine("Warning: " + (message is null ? "Null" : message.ToString()));
-        }
-
-        public static void LogError(object message)
-        {
-            Console.Error.WriteLine("Error: " + (message is null ? "Null" : message.ToString()));
         }
     }
 

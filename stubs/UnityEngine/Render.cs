@@ -32,7 +32,7 @@ namespace UnityEngine
             _colors["_Color"] = Color.white;
         }
 
-        public Material(Material source)
+        internal Material(Material source)
         {
             name = source.name;
             _shader = source._shader;
@@ -97,7 +97,7 @@ namespace UnityEngine
             return _colors.TryGetValue(name, out c) ? c : Color.clear;
         }
 
-        public void Clear()
+        internal void Clear()
         {
             _colors.Clear();
         }

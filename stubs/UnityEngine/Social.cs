@@ -8,13 +8,7 @@ using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine.SocialPlatforms
 {
-    public interface IUserProfile
-    {
-        string userName { get; }
-        string id { get; }
-    }
-
-    public interface ILocalUser : IUserProfile
+    public interface ILocalUser
     {
         bool authenticated { get; }
         void Authenticate(Action<bool> callback);
@@ -29,16 +23,6 @@ namespace UnityEngine
         {
             private bool _authenticated;
 
-            public string userName
-            {
-                get { return _authenticated ? "Player" : ""; }
-            }
-
-            public string id
-            {
-                get { return _authenticated ? "local-player" : "0"; }
-            }
-
             public bool authenticated
             {
                 get { return _authenticated; }
@@ -47,7 +31,7 @@ namespace UnityEngine
             public void Authenticate(Action<bool> callback)
             {
                 _authenticated = true;
-                Console.WriteLine("Social: signed in as " + userName);
+                Console.WriteLine("Social: signed in");
                 if (callback != null) {
                     callback(true);
                 }

@@ -168,7 +168,7 @@ namespace UnityEngine
             return _parent is null ? p : _parent.TransformPoint(p);
         }
 
-        public Vector3 InverseTransformPoint(Vector3 position)
+        internal Vector3 InverseTransformPoint(Vector3 position)
         {
             Vector3 p = _parent is null ? position : _parent.InverseTransformPoint(position);
             return Vector3.DivideScale(Quaternion.Inverse(_localRotation) * (p - _localPosition), _localScale);

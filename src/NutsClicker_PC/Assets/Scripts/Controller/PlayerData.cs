@@ -13,16 +13,16 @@ public class PlayerData
 	public string leaderBordID;
 	public string hardBordID;
 
-	public int gachaCountMax;
+	public int gachaCountMax = 3;
 	public List<MuzzleData> muzzleList;
 
 	public float modelOffsetY;
 	public bool modelLightingFlag;
-	public float animScale;
+	public float animScale = 1f;
 	public bool animReverse;
-	public float rotateSpeed;
-	public float rotateTargetX;
-	public float rotateTargetZ;
+	public float rotateSpeed = 10f;
+	public float rotateTargetX = 1f;
+	public float rotateTargetZ = 1f;
 
 	public Material breakMaterial;
 	public BulletSoundData sound;

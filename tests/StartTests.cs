@@ -1,0 +1,45 @@
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+    [Fact]
+    public void FirstStartLoadsIntoTrainingWithTheMenuAndGuideInTheSystemLanguage()
+    {
+        MainController main = Scene.Start(Scene.NewDataDir(), "Japanese");
+
+        Assert.True(main.IsPlay);
+        Assert.True(main.IsTraining);
+        Assert.Equal(LangType.Japanese, main.LangManager.CurLang);
+        Assert.True(main.InGameUI.transform.Find("Menus").gameObject.activeInHierarchy);
+        Assert.Equal("言語", main.InGameUI.transform.Find("Menus/Lang/Text").GetComponent<UnityEngine.UI.Text>().text);
+        Assert.True(main.Guid.transform.Find("Text").gameObject.activeInHierarchy);
+        Assert.False(main.SaveManager.HasSaveData());
+    }
+
+    [Fact]
+    public void WhatIsSavedOutOfTrainingComesBackAtTheNextStart()
+    {
+        string dir = Scene.NewDataDir();
+        MainController main = Scene.Start(dir);
+        main.IsTraining = false;
+
+        main.Score.AddCoin(300);
+        main.BeginGame();
+        main.Score.AddScore(120);
+        main.Score.GameOver();
+        main.ResetGame();
+        PlayerData gon = main.PlayerMaker.DataManager.gon1;
+        main.PlayerMaker.ChangePlayer(main.PlayerMaker.CreateOne(gon, Vector3.zero, Vector3.zero));
+        main.LangManager.SwitchLang(LangType.German);
+        Scene.Run(main, 10);
+
+        main = Scene.Start(dir);
+        Assert.False(main.IsTraining);
+        Assert.Equal(LangType.German, main.LangManager.CurLang);
+        Assert.Equal(300, main.Score.CoinCount);
+        Assert.Equal(120, main.Score.TopScore);
+        Assert.Equal(PlayerType.GON1, main.CurPlayer.Data.type);
+        Assert.Equal(3, main.CurPlayer.Life);
+    }
+}
