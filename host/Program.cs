@@ -99,7 +99,7 @@ internal static class Program
 	private static void Show()
 	{
 		foreach (Text text in UnityEngine.Object.FindObjectsOfType<Text>()) {
-			if (!string.IsNullOrEmpty(text.text)) {
+			if (!string.IsNullOrEmpty(text.text) && text.color.a > 0f) {
 				Console.WriteLine(Path(text.transform) + ": " + OneLine(text.text));
 			}
 		}

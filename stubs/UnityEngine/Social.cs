@@ -50,6 +50,14 @@ namespace UnityEngine
 
         public static void ReportScore(long score, string board, Action<bool> callback)
         {
+            if (board == null) {
+                // a character with no leaderboard of its own: the service answers that it failed
+                Console.WriteLine("Social: score " + score + " not reported: no leaderboard id");
+                if (callback != null) {
+                    callback(false);
+                }
+                return;
+            }
             long best;
             if (!ReportedScores.TryGetValue(board, out best) || score > best) {
                 best = score;

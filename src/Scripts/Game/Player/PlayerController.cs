@@ -7,6 +7,7 @@ public class PlayerController : IUpdatable
 {
 	protected const float SPEED = 20f;			// 移動速度
 	protected const float FLUSH_TIME = 0.05f;	// 点滅の間隔
+	protected const float INVINCIBLE_TIME = 1.5f;	// コンティニュー後の無敵時間
 
 	protected MainController _main;
 	protected PlayerMaker _maker;
@@ -25,6 +26,7 @@ public class PlayerController : IUpdatable
 	protected Sequence _seqSpit;
 	protected Sequence _seqFlush;
 	protected float _soundInterval;
+	protected float _invincibleTime;
 
 	public PlayerData Data { get { return _data; } }
 	public DirectionType Direction { get { return _direction; } }
@@ -154,6 +156,7 @@ public class PlayerController : IUpdatable
 	public override void MyUpdate()
 	{
 		float delta = Time.deltaTime * _main.TimeScale;
+		_invincibleTime -= delta;
 
 		// 移動
 		transform.localPosition += DirectionVector() * ( SPEED * delta );
@@ -261,7 +264,8 @@ public class PlayerController : IUpdatable
 		if( !_main.IsPlay ) return;
 
 		if( _main.IsBegin ){
-			// 敵・敵の弾・追跡者に当たるとやられる
+			// 敵・敵の弾・追跡者に当たるとやられる：コンティニュー直後は無敵
+			if( _invincibleTime > 0f ) return;
 			if( collider.tag == StringData.COLLIDER_ENEMY || collider.tag == StringData.COLLIDER_BULLET_ENEMY || collider.tag == StringData.COLLIDER_PURSUER ){
 				_main.GameOver( _data.breakMaterial, transform.position, () => {
 					// 砕ける
@@ -284,6 +288,10 @@ public class PlayerController : IUpdatable
 	public void Continue()
 	{
 		gameObject.SetActive( true );
+
+		// 敵の中から再開するので少しの間は無敵（点滅）
+		_invincibleTime = INVINCIBLE_TIME;
+		StartFlush( Color.white, 15 );
 	}
 
 	// 消滅
