@@ -89,7 +89,7 @@ namespace DG.Tweening
 
         public static bool IsPlaying(this Tween t)
         {
-            return t != null && t.active && !t.complete;
+            return t != null && t.active && !t.complete && !t.ending;
         }
     }
 }

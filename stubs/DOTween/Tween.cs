@@ -13,6 +13,7 @@ namespace DG.Tweening
 
         internal bool active = true;      // false once killed, or finished and dropped
         internal bool complete;           // reached its end
+        internal bool ending;             // in its last frame: no longer playing while that frame's callbacks run, as in DOTween
         internal bool started;            // past its delay, OnStart fired
         internal Sequence parent;         // the sequence that owns and drives it, if any
         internal float delay;
@@ -77,6 +78,7 @@ namespace DG.Tweening
                     position = to;
                     return;
                 }
+                if (loops >= 0 && completedLoops + 1 >= loops) ending = true;
                 Run(position, d, true);
                 if (!active || complete) return;
                 position = d;

@@ -156,7 +156,7 @@ public class PlayerController : IUpdatable
 	public override void MyUpdate()
 	{
 		float delta = Time.deltaTime * _main.TimeScale;
-		_invincibleTime -= delta;
+		_invincibleTime -= Time.deltaTime;
 
 		// 移動
 		transform.localPosition += DirectionVector() * ( SPEED * delta );

@@ -1,0 +1,164 @@
+using UnityEngine;
+using Xunit;
+
+public class RunTests
+{
+    // a swipe from the screen's centre by dx, dy pixels over the given frames, then the finger lifts
+    static void Swipe(MainController main, float dx, float dy, int frames = 30)
+    {
+        Vector3 center = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
+        Engine.SetMouse(true, center);
+        Scene.Run(main, 1);
+        for (int i = 1; i <= frames; i++) {
+            Engine.SetMouse(true, center + new Vector3(dx * i / frames, dy * i / frames, 0f));
+            Scene.Run(main, 1);
+        }
+        Engine.SetMouse(false, center + new Vector3(dx, dy, 0f));
+        Scene.Run(main, 1);
+    }
+
+    // a start after a saved run: out of training, the first character machine unlocked in the yard
+    static MainController StartOutOfTraining()
+    {
+        string dir = Scene.NewDataDir();
+        MainController main = Scene.Start(dir);
+        main.IsTraining = false;
+        main.SaveManager.SaveAll();
+
+        main = Scene.Start(dir);
+        GachaController gacha = main.PlayerMaker.AllGachaList[0];
+        Scene.Run(main, 600, () => gacha.transform.position.y == 0f && main.Input.InputPermit);
+        return main;
+    }
+
+    [Fact]
+    public void ASwipeOutOfTheYardBeginsTheRunAndTheShotsBreakEnemiesForScore()
+    {
+        Random.InitState(4);
+        MainController main = Scene.Start(Scene.NewDataDir());
+
+        Swipe(main, 0f, 300f);
+        Assert.True(main.IsBegin);
+        Assert.False(main.InGameUI.transform.Find("Menus").gameObject.activeInHierarchy);
+
+        for (int i = 0; i < 40 && main.Score.Score == 0; i++) {
+            Swipe(main, 0f, 300f);
+        }
+        Assert.True(main.Score.Score > 0);
+        Assert.Equal(main.Score.Score.ToString(), main.Score.transform.Find("TextScore").GetComponent<UnityEngine.UI.Text>().text);
+    }
+
+    [Fact]
+    public void AnEnemyBreaksAtNoHpLeftWithTheScoreOfTheModeAndAStasisShotStopsIt()
+    {
+        Random.InitState(4);
+        MainController main = Scene.Start(Scene.NewDataDir());
+        Swipe(main, 0f, 300f);
+        EnemyController[] enemies = main.LiveEnemies.ToArray();
+        Assert.True(enemies.Length >= 4);
+        BreakObjInitSetting setting = new BreakObjInitSetting { limitUp = 500f, limitDown = -500f, limitRight = 500f, limitLeft = -500f };
+
+        // normal: hp 45, score 200 (the boss NemesisA's values)
+        BreakObject normal = enemies[0].GetComponent<BreakObject>();
+        normal.StartRun(45, 90, 200, 500, setting, main.Particle.dataEnemyBreak1);
+        normal.Damage(44, 0f);
+        Assert.Contains(enemies[0], main.LiveEnemies);
+        Assert.Equal(0, main.Score.Score);
+        normal.Damage(1, 0f);
+        Assert.DoesNotContain(enemies[0], main.LiveEnemies);
+        Assert.Equal(200, main.Score.Score);
+
+        // hard: hp 90, score 500; -1 keeps the normal values
+        main.SwitchMode();
+        BreakObject hard = enemies[1].GetComponent<BreakObject>();
+        hard.StartRun(45, 90, 200, 500, setting, main.Particle.dataEnemyBreak1);
+        hard.Damage(45, 0f);
+        Assert.Contains(enemies[1], main.LiveEnemies);
+        hard.Damage(45, 0f);
+        Assert.DoesNotContain(enemies[1], main.LiveEnemies);
+        Assert.Equal(700, main.Score.Score);
+        BreakObject same = enemies[2].GetComponent<BreakObject>();
+        same.StartRun(3, -1, 10, -1, setting, main.Particle.dataEnemyBreak1);
+        same.Damage(3, 0f);
+        Assert.Equal(710, main.Score.Score);
+
+        // stasis: the enemy stays where it is while time runs, and keeps its hp
+        EnemyController stayed = enemies[3];
+        stayed.GetComponent<BreakObject>().StartRun(5, -1, 10, -1, setting, main.Particle.dataEnemyBreak1);
+        stayed.GetComponent<BreakObject>().Stay(new StasisData { stayDuration = 5f }, null, 0f);
+        Vector3 pos = stayed.transform.position;
+        Swipe(main, 0f, 300f);
+        Assert.Contains(stayed, main.LiveEnemies);
+        Assert.Equal(pos, stayed.transform.position);
+    }
+
+    [Fact]
+    public void ThePlayerIsHeldOutOfABuildingAndAMachineRunsOnceWhileThePlayerPushesIntoIt()
+    {
+        Random.InitState(4);
+        MainController main = StartOutOfTraining();
+
+        // a building raised behind the player in the yard, as CityMaker raises one in a run
+        BuildingController buil = main.GetComponentInChildren<CityMaker>().transform.Find("Dead").GetChild(0).GetComponent<BuildingController>();
+        buil.gameObject.SetActive(true);
+        buil.StartRun(BuilType.NOMAL, new Vector3(20f, 4f, 4f), new Rect(-10f, -27f, 20f, 4f), 0.1f, 0f, new BreakObjInitSetting { initPos = new Vector3(0f, 0f, -25f) });
+        for (int i = 0; i < 5; i++) {
+            Swipe(main, 0f, -400f, 40);
+        }
+        Assert.Equal(-22f, main.PlayerPos.z, 3);
+
+        // the first character machine (x 6 to 10, z 8 to 12), walked into from below
+        main.Score.AddCoin(1000);
+        PlayerGachaController gacha = (PlayerGachaController)main.PlayerMaker.AllGachaList[0];
+        Swipe(main, 300f, 0f, 20);
+        for (int i = 0; i < 8 && main.Score.CoinCount == 1000; i++) {
+            Swipe(main, 0f, 400f, 40);
+        }
+        Assert.Equal(1000 - gacha.GachaData.price, main.Score.CoinCount);
+        Swipe(main, 0f, 400f, 40);
+        Swipe(main, 0f, 400f, 40);
+        Assert.Equal(1000 - gacha.GachaData.price, main.Score.CoinCount);
+        Assert.Equal(7f, main.PlayerPos.z, 3);
+        Assert.False(main.IsBegin);
+    }
+
+    [Fact]
+    public void ANewBestIsCountedAgainstTheTopScoreOfTheCurrentMode()
+    {
+        MainController main = Scene.Start(Scene.NewDataDir());
+        main.IsTraining = false;
+
+        main.BeginGame();
+        main.Score.AddScore(120);
+        Assert.True(main.Score.IsNewBest);
+        main.Score.GameOver();
+        main.ResetGame();
+
+        main.SwitchMode();
+        main.BeginGame();
+        main.Score.AddScore(50);
+        Assert.True(main.Score.IsNewBest);
+        main.Score.GameOver();
+        main.ResetGame();
+
+        main.SwitchMode();
+        main.BeginGame();
+        main.Score.AddScore(50);
+        Assert.False(main.Score.IsNewBest);
+        Assert.Equal(120, main.Score.TopScore);
+        Assert.Equal(50, main.Score.TopScoreHard);
+        Scene.Run(main, 10);
+    }
+
+    [Fact]
+    public void CoinsAreNotSpentBeyondThoseThereAre()
+    {
+        MainController main = Scene.Start(Scene.NewDataDir());
+        main.Score.AddCoin(5);
+
+        Assert.False(main.Score.AddCoin(-6));
+        Assert.Equal(5, main.Score.CoinCount);
+        Assert.True(main.Score.AddCoin(-5));
+        Assert.Equal(0, main.Score.CoinCount);
+    }
+}
