@@ -30,7 +30,8 @@ public class StartTests
         main.Score.GameOver();
         main.ResetGame();
         PlayerData gon = main.PlayerMaker.DataManager.gon1;
-        main.PlayerMaker.ChangePlayer(main.PlayerMaker.CreateOne(gon, Vector3.zero, Vector3.zero));
+        Vector3 aside = new Vector3(15f, 0f, -7f);
+        main.PlayerMaker.ChangePlayer(main.PlayerMaker.CreateOne(gon, aside, aside));
         main.LangManager.SwitchLang(LangType.German);
         Scene.Run(main, 10);
 
