@@ -11,7 +11,7 @@ using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 
-internal static class Program
+public static class Program
 {
 	private static int _errorsShown;
 
@@ -70,7 +70,8 @@ internal static class Program
 		return float.Parse(s, CultureInfo.InvariantCulture);
 	}
 
-	private static void Swipe(float dx, float dy, int frames)
+	// tests swipe through it too
+	public static void Swipe(float dx, float dy, int frames)
 	{
 		Vector3 center = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
 		Engine.SetMouse(true, center);

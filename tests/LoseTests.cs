@@ -8,26 +8,13 @@ public class LoseTests
     // beside the yard's default character, where a touch does not elect it
     private static readonly Vector3 Aside = new Vector3(8f, 0f, -7f);
 
-    private static void Swipe(float dx, float dy, int frames)
-    {
-        Vector3 center = new Vector3(540f, 960f, 0f);
-        Engine.SetMouse(true, center);
-        Engine.Step();
-        for (int i = 1; i <= frames; i++) {
-            Engine.SetMouse(true, center + new Vector3(dx * i / frames, dy * i / frames, 0f));
-            Engine.Step();
-        }
-        Engine.SetMouse(false, center + new Vector3(dx, dy, 0f));
-        Engine.Step();
-    }
-
     // out of training: a swipe up leaves the yard and the run begins
     private static MainController StartRun(string dir, int coins = 0)
     {
         MainController main = Scene.Start(dir);
         main.IsTraining = false;
         main.Score.AddCoin(coins);
-        Swipe(0f, 900f, 90);
+        Program.Swipe(0f, 900f, 90);
         Assert.True(main.IsBegin);
         return main;
     }
@@ -75,7 +62,7 @@ public class LoseTests
         main.Score.AddScore(150);
         // on into the enemies
         for (int i = 0; i < 60 && main.IsPlay; i++) {
-            Swipe(0f, 200f, 30);
+            Program.Swipe(0f, 200f, 30);
         }
         Transform bord = Bord(main, "ContinueBord");
         Scene.Run(main, 120, () => bord.gameObject.activeSelf);
@@ -92,7 +79,7 @@ public class LoseTests
 
         // out of the enemies where it stands again
         float x = main.PlayerPos.x;
-        Swipe(300f, 0f, 30);
+        Program.Swipe(300f, 0f, 30);
         Assert.True(main.IsPlay && main.IsBegin);
         Assert.True(main.PlayerPos.x > x + 5f);
         Assert.True(main.Score.Score >= score);
@@ -106,7 +93,7 @@ public class LoseTests
         main.IsTraining = false;
         PlayerController gon = main.PlayerMaker.CreateOne(main.PlayerMaker.DataManager.gon1, Aside, Aside);
         main.PlayerMaker.ChangePlayer(gon);
-        Swipe(0f, 900f, 90);
+        Program.Swipe(0f, 900f, 90);
         main.Score.AddScore(60);
 
         Transform bord = Lose(main);
@@ -132,7 +119,7 @@ public class LoseTests
         PlayerController gon = main.PlayerMaker.CreateOne(main.PlayerMaker.DataManager.gon1, Aside, Aside);
         gon.Life = 1;
         main.PlayerMaker.ChangePlayer(gon);
-        Swipe(0f, 900f, 90);
+        Program.Swipe(0f, 900f, 90);
 
         SkipToYard(main, Lose(main));
         Assert.True(gon == null);
@@ -184,7 +171,7 @@ public class LoseTests
         Assert.Equal("GameOverBord", bord.name);
         SkipToYard(main, bord);
 
-        Swipe(0f, 900f, 90);
+        Program.Swipe(0f, 900f, 90);
         main.Score.AddScore(100);
         bord = Lose(main);
         Assert.Equal("ContinueBord", bord.name);
@@ -218,10 +205,10 @@ public class LoseTests
     public void TheTrainingRunEndsWithTheTitleAndTrainingWithIt()
     {
         MainController main = Scene.Start(Scene.NewDataDir());
-        Swipe(0f, 900f, 90);
+        Program.Swipe(0f, 900f, 90);
         Assert.True(main.IsBegin && main.IsTraining);
         for (int i = 0; i < 60 && main.IsPlay; i++) {
-            Swipe(0f, 200f, 30);
+            Program.Swipe(0f, 200f, 30);
         }
         Assert.False(main.IsPlay);
 

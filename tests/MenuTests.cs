@@ -39,14 +39,14 @@ public class MenuTests
         GameObject pause = main.InGameUI.transform.Find("Pause").gameObject;
         Assert.False(pause.activeSelf);
         for (int i = 0; i < 10 && !(main.IsBegin && main.LiveEnemies.Count > 0); i++) {
-            Swipe(main, 0f, 8f, 30);
+            Program.Swipe(0f, 240f, 30);
         }
         Assert.True(main.IsBegin && main.LiveEnemies.Count > 0);
         Assert.True(pause.activeSelf);
 
         Click(main, "Pause");
         Vector3[] stopped = EnemyPositions(main);
-        Swipe(main, 0f, 8f, 30);
+        Program.Swipe(0f, 240f, 30);
         Scene.Run(main, 60);
         Assert.True(main.IsPause);
         Assert.Equal(0f, main.TimeScale);
@@ -60,7 +60,7 @@ public class MenuTests
         Assert.False(main.IsPause);
         Assert.False(word.gameObject.activeInHierarchy);
         Assert.False(main.InGameUI.transform.Find("Menus").gameObject.activeInHierarchy);
-        Swipe(main, 0f, 8f, 30);
+        Program.Swipe(0f, 240f, 30);
         Assert.NotEqual(stopped, EnemyPositions(main));
     }
 
@@ -105,10 +105,10 @@ public class MenuTests
         main = Scene.Start(dir);
         Scene.Run(main, 300); // the first character machine unlocks, input waits for its animation
         for (int i = 0; i < 10 && main.CurPlayer.transform.position.z > -14f; i++) {
-            Swipe(main, 0f, -8f, 20);
+            Program.Swipe(0f, -160f, 20);
         }
         for (int i = 0; i < 20 && main.Score.CoinCount == 0; i++) {
-            Swipe(main, -8f, 0f, 20);
+            Program.Swipe(-160f, 0f, 20);
             Scene.Run(main, 60);
         }
         Scene.Run(main, 600, () => main.Input.InputPermit);
@@ -138,20 +138,5 @@ public class MenuTests
     private static Vector3[] EnemyPositions(MainController main)
     {
         return main.LiveEnemies.Select(e => e.transform.position).ToArray();
-    }
-
-    // a swipe from the screen's centre, moving by dx, dy pixels a frame
-    private static void Swipe(MainController main, float dx, float dy, int frames)
-    {
-        Vector3 pos = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
-        Engine.SetMouse(true, pos);
-        Engine.Step();
-        for (int i = 0; i < frames; i++) {
-            pos += new Vector3(dx, dy, 0f);
-            Engine.SetMouse(true, pos);
-            Engine.Step();
-        }
-        Engine.SetMouse(false, pos);
-        Scene.Run(main, 1);
     }
 }

@@ -3,20 +3,6 @@ using Xunit;
 
 public class RunTests
 {
-    // a swipe from the screen's centre by dx, dy pixels over the given frames, then the finger lifts
-    static void Swipe(MainController main, float dx, float dy, int frames = 30)
-    {
-        Vector3 center = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
-        Engine.SetMouse(true, center);
-        Scene.Run(main, 1);
-        for (int i = 1; i <= frames; i++) {
-            Engine.SetMouse(true, center + new Vector3(dx * i / frames, dy * i / frames, 0f));
-            Scene.Run(main, 1);
-        }
-        Engine.SetMouse(false, center + new Vector3(dx, dy, 0f));
-        Scene.Run(main, 1);
-    }
-
     // a start after a saved run: out of training, the first character machine unlocked in the yard
     static MainController StartOutOfTraining()
     {
@@ -37,12 +23,12 @@ public class RunTests
         Random.InitState(4);
         MainController main = Scene.Start(Scene.NewDataDir());
 
-        Swipe(main, 0f, 300f);
+        Program.Swipe(0f, 300f, 30);
         Assert.True(main.IsBegin);
         Assert.False(main.InGameUI.transform.Find("Menus").gameObject.activeInHierarchy);
 
         for (int i = 0; i < 40 && main.Score.Score == 0; i++) {
-            Swipe(main, 0f, 300f);
+            Program.Swipe(0f, 300f, 30);
         }
         Assert.True(main.Score.Score > 0);
         Assert.Equal(main.Score.Score.ToString(), main.Score.transform.Find("TextScore").GetComponent<UnityEngine.UI.Text>().text);
@@ -53,7 +39,7 @@ public class RunTests
     {
         Random.InitState(4);
         MainController main = Scene.Start(Scene.NewDataDir());
-        Swipe(main, 0f, 300f);
+        Program.Swipe(0f, 300f, 30);
         EnemyController[] enemies = main.LiveEnemies.ToArray();
         Assert.True(enemies.Length >= 4);
         BreakObjInitSetting setting = new BreakObjInitSetting { limitUp = 500f, limitDown = -500f, limitRight = 500f, limitLeft = -500f };
@@ -87,7 +73,7 @@ public class RunTests
         stayed.GetComponent<BreakObject>().StartRun(5, -1, 10, -1, setting, main.Particle.dataEnemyBreak1);
         stayed.GetComponent<BreakObject>().Stay(new StasisData { stayDuration = 5f }, null, 0f);
         Vector3 pos = stayed.transform.position;
-        Swipe(main, 0f, 300f);
+        Program.Swipe(0f, 300f, 30);
         Assert.Contains(stayed, main.LiveEnemies);
         Assert.Equal(pos, stayed.transform.position);
     }
@@ -103,20 +89,20 @@ public class RunTests
         buil.gameObject.SetActive(true);
         buil.StartRun(BuilType.NOMAL, new Vector3(20f, 4f, 4f), new Rect(-10f, -27f, 20f, 4f), 0.1f, 0f, new BreakObjInitSetting { initPos = new Vector3(0f, 0f, -25f) });
         for (int i = 0; i < 5; i++) {
-            Swipe(main, 0f, -400f, 40);
+            Program.Swipe(0f, -400f, 40);
         }
         Assert.Equal(-22f, main.PlayerPos.z, 3);
 
         // the first character machine (x 6 to 10, z 8 to 12), walked into from below
         main.Score.AddCoin(1000);
         PlayerGachaController gacha = (PlayerGachaController)main.PlayerMaker.AllGachaList[0];
-        Swipe(main, 300f, 0f, 20);
+        Program.Swipe(300f, 0f, 20);
         for (int i = 0; i < 8 && main.Score.CoinCount == 1000; i++) {
-            Swipe(main, 0f, 400f, 40);
+            Program.Swipe(0f, 400f, 40);
         }
         Assert.Equal(1000 - gacha.GachaData.price, main.Score.CoinCount);
-        Swipe(main, 0f, 400f, 40);
-        Swipe(main, 0f, 400f, 40);
+        Program.Swipe(0f, 400f, 40);
+        Program.Swipe(0f, 400f, 40);
         Assert.Equal(1000 - gacha.GachaData.price, main.Score.CoinCount);
         Assert.Equal(7f, main.PlayerPos.z, 3);
         Assert.False(main.IsBegin);

@@ -173,16 +173,7 @@ public class YardTests
         Vector3 move = new Vector3(dx, dz, 0f) * 41f;
         int swipes = (int)System.Math.Ceiling(move.magnitude / 600f);
         for (int s = 0; s < swipes; s++) {
-            Vector3 pos = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
-            Engine.SetMouse(true, pos);
-            Engine.Step();
-            for (int i = 0; i < 40; i++) {
-                pos += move / swipes / 40f;
-                Engine.SetMouse(true, pos);
-                Engine.Step();
-            }
-            Engine.SetMouse(false, pos);
-            Scene.Run(main, 1);
+            Program.Swipe(move.x / swipes, move.y / swipes, 40);
         }
     }
 }
