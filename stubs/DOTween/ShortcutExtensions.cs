@@ -28,42 +28,30 @@ namespace DG.Tweening
 
         public static Tweener DOLocalMoveX(this Transform target, float endValue, float duration)
         {
-            return new ValueTweener(target, duration, () =>
-            {
-                float from = target.localPosition.x;
-                return e =>
-                {
-                    Vector3 v = target.localPosition;
-                    v.x = from + (endValue - from) * e;
-                    target.localPosition = v;
-                };
-            });
+            return OneAxis(target, endValue, duration, Vector3.right, () => target.localPosition, v => target.localPosition = v);
         }
 
         public static Tweener DOLocalMoveY(this Transform target, float endValue, float duration)
         {
-            return new ValueTweener(target, duration, () =>
-            {
-                float from = target.localPosition.y;
-                return e =>
-                {
-                    Vector3 v = target.localPosition;
-                    v.y = from + (endValue - from) * e;
-                    target.localPosition = v;
-                };
-            });
+            return OneAxis(target, endValue, duration, Vector3.up, () => target.localPosition, v => target.localPosition = v);
         }
 
         public static Tweener DOLocalMoveZ(this Transform target, float endValue, float duration)
         {
+            return OneAxis(target, endValue, duration, Vector3.forward, () => target.localPosition, v => target.localPosition = v);
+        }
+
+        // one axis (Vector3.right, up or forward) of the vector that get / set reach; the other axes are left as
+        // they are each frame
+        internal static Tweener OneAxis(UnityEngine.Object target, float endValue, float duration, Vector3 axis, Func<Vector3> get, Action<Vector3> set)
+        {
             return new ValueTweener(target, duration, () =>
             {
-                float from = target.localPosition.z;
+                float from = Vector3.Dot(get(), axis);
                 return e =>
                 {
-                    Vector3 v = target.localPosition;
-                    v.z = from + (endValue - from) * e;
-                    target.localPosition = v;
+                    Vector3 v = get();
+                    set(v + axis * (from + (endValue - from) * e - Vector3.Dot(v, axis)));
                 };
             });
         }
@@ -116,44 +104,17 @@ namespace DG.Tweening
 
         public static Tweener DOScaleX(this Transform target, float endValue, float duration)
         {
-            return new ValueTweener(target, duration, () =>
-            {
-                float from = target.localScale.x;
-                return e =>
-                {
-                    Vector3 v = target.localScale;
-                    v.x = from + (endValue - from) * e;
-                    target.localScale = v;
-                };
-            });
+            return OneAxis(target, endValue, duration, Vector3.right, () => target.localScale, v => target.localScale = v);
         }
 
         public static Tweener DOScaleY(this Transform target, float endValue, float duration)
         {
-            return new ValueTweener(target, duration, () =>
-            {
-                float from = target.localScale.y;
-                return e =>
-                {
-                    Vector3 v = target.localScale;
-                    v.y = from + (endValue - from) * e;
-                    target.localScale = v;
-                };
-            });
+            return OneAxis(target, endValue, duration, Vector3.up, () => target.localScale, v => target.localScale = v);
         }
 
         public static Tweener DOScaleZ(this Transform target, float endValue, float duration)
         {
-            return new ValueTweener(target, duration, () =>
-            {
-                float from = target.localScale.z;
-                return e =>
-                {
-                    Vector3 v = target.localScale;
-                    v.z = from + (endValue - from) * e;
-                    target.localScale = v;
-                };
-            });
+            return OneAxis(target, endValue, duration, Vector3.forward, () => target.localScale, v => target.localScale = v);
         }
 
         public static Tweener DOPunchPosition(this Transform target, Vector3 punch, float duration, int vibrato = 10, float elasticity = 1f)
@@ -287,16 +248,7 @@ namespace DG.Tweening
 
         public static Tweener DOAnchorPosX(this RectTransform target, float endValue, float duration)
         {
-            return new ValueTweener(target, duration, () =>
-            {
-                float from = target.anchoredPosition3D.x;
-                return e =>
-                {
-                    Vector3 v = target.anchoredPosition3D;
-                    v.x = from + (endValue - from) * e;
-                    target.anchoredPosition3D = v;
-                };
-            });
+            return ShortcutExtensions.OneAxis(target, endValue, duration, Vector3.right, () => target.anchoredPosition3D, v => target.anchoredPosition3D = v);
         }
     }
 }
