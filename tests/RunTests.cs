@@ -20,7 +20,6 @@ public class RunTests
     [Fact]
     public void ASwipeOutOfTheYardBeginsTheRunAndTheShotsBreakEnemiesForScore()
     {
-        Random.InitState(4);
         MainController main = Scene.Start(Scene.NewDataDir());
 
         Program.Swipe(0f, 300f, 30);
@@ -37,7 +36,6 @@ public class RunTests
     [Fact]
     public void AnEnemyBreaksAtNoHpLeftWithTheScoreOfTheModeAndAStasisShotStopsIt()
     {
-        Random.InitState(4);
         MainController main = Scene.Start(Scene.NewDataDir());
         Program.Swipe(0f, 300f, 30);
         EnemyController[] enemies = main.LiveEnemies.ToArray();
@@ -81,7 +79,6 @@ public class RunTests
     [Fact]
     public void ThePlayerIsHeldOutOfABuildingAndAMachineRunsOnceWhileThePlayerPushesIntoIt()
     {
-        Random.InitState(4);
         MainController main = StartOutOfTraining();
 
         // a building raised behind the player in the yard, as CityMaker raises one in a run

@@ -11,10 +11,12 @@ static class Scene
         return Directory.CreateTempSubdirectory("timelocker").FullName;
     }
 
+    // the same random numbers at each start, so that a run goes the same way each time
     public static MainController Start(string dataDir, string language = "English")
     {
         Environment.SetEnvironmentVariable("GAME_DATA_DIR", dataDir);
         Environment.SetEnvironmentVariable("GAME_LANGUAGE", language);
+        UnityEngine.Random.InitState(1);
         MainController main = SceneBuilder.Build();
         Run(main, 600, () => main.IsLoaded);
         return main;
