@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using Xunit;
 
@@ -111,23 +112,21 @@ public class RunTests
         MainController main = Scene.Start(Scene.NewDataDir());
         main.IsTraining = false;
 
-        main.BeginGame();
-        main.Score.AddScore(120);
-        Assert.True(main.Score.IsNewBest);
-        main.Score.GameOver();
-        main.ResetGame();
+        // a run of the given score: whether it was a new best
+        Func<int, bool> run = score => {
+            main.BeginGame();
+            main.Score.AddScore(score);
+            bool isNewBest = main.Score.IsNewBest;
+            main.Score.GameOver();
+            main.ResetGame();
+            return isNewBest;
+        };
 
+        Assert.True(run(120));
         main.SwitchMode();
-        main.BeginGame();
-        main.Score.AddScore(50);
-        Assert.True(main.Score.IsNewBest);
-        main.Score.GameOver();
-        main.ResetGame();
-
+        Assert.True(run(50));
         main.SwitchMode();
-        main.BeginGame();
-        main.Score.AddScore(50);
-        Assert.False(main.Score.IsNewBest);
+        Assert.False(run(50));
         Assert.Equal(120, main.Score.TopScore);
         Assert.Equal(50, main.Score.TopScoreHard);
         Scene.Run(main, 10);
