@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -142,5 +143,64 @@ public class RunTests
         Assert.Equal(5, main.Score.CoinCount);
         Assert.True(main.Score.AddCoin(-5));
         Assert.Equal(0, main.Score.CoinCount);
+    }
+
+    // enemy bullets fired backwards, away from the enemies, whose particles keep their own colour
+    [Fact]
+    public void BulletsFlashWithoutParticleColourAndABulletOutOfTimeStaysParked()
+    {
+        MainController main = Scene.Start(Scene.NewDataDir());
+        Program.Swipe(0f, 300f, 30);
+        Vector3 pos = main.PlayerPos + new Vector3(0f, 3f, -5f);
+        Vector3 back = new Vector3(0f, 180f, 0f);
+        GameObject prefab = main.MuzzleManager.goEnemyBullet;
+
+        main.CreateBullet(null, new BulletData { prefab = prefab, changeParticleColor = false, isFlush = true }, pos, back, null);
+        main.CreateBullet(null, new BulletData { prefab = prefab, changeParticleColor = false, beamData = new BeamData() }, pos, back, null);
+        main.CreateBullet(null, new BulletData { prefab = prefab, changeParticleColor = false, isHitFlush = true, limitSecond = 0.1f }, pos, back, null);
+        BulletController timed = main.LiveEnemyBullets.Last();
+        Program.Swipe(0f, 300f, 30);
+        Scene.Run(main, 1);
+        Assert.False(timed.gameObject.activeSelf);
+        Assert.Equal(new Vector3(0f, -3000f, 0f), timed.transform.position);
+    }
+
+    [Fact]
+    public void AMuzzleUnderATurnedBodySpreadsItsLinesSidewaysAndARotatingMuzzleAimsWithinItsRange()
+    {
+        MainController main = Scene.Start(Scene.NewDataDir());
+        Program.Swipe(0f, 300f, 30);
+
+        GameObject body = new GameObject("Body");
+        body.transform.eulerAngles = new Vector3(0f, 90f, 0f);
+        MuzzleController muzzle = new GameObject("Muzzle").AddComponent<MuzzleController>();
+        muzzle.transform.parent = body.transform;
+        muzzle.SetParams(new MuzzleData { lineCount = 2, lineMargin = 2f, bulletData = new BulletData { prefab = main.MuzzleManager.goEnemyBullet } });
+        muzzle.ShotOne();
+        int count = main.LiveEnemyBullets.Count;
+        Vector3 spread = main.LiveEnemyBullets[count - 1].transform.position - main.LiveEnemyBullets[count - 2].transform.position;
+        Assert.Equal(2f, Vector3.Dot(spread, muzzle.transform.right), 3);
+
+        // a rotating muzzle aims at the nearest enemy in its x range (5 each side), away from the wave
+        RotateMuzzleController rotate = new GameObject("RotateMuzzle").AddComponent<RotateMuzzleController>();
+        rotate.speedY = 10f;
+        rotate.transform.position = main.PlayerPos + new Vector3(60f, 0f, 0f);
+        rotate.Init(false, -5f, 5f);
+        Transform near = main.LiveEnemies[0].transform;
+        Transform far = main.LiveEnemies[1].transform;
+        near.position = rotate.transform.position + new Vector3(0f, 0f, 10f);
+        far.position = rotate.transform.position + new Vector3(0f, 0f, 30f);
+        Action aim = () => {
+            for (int i = 0; i < 120; i++) {
+                main.ForceTimeScale = 1f;
+                rotate.OrgUpdate();
+            }
+        };
+        aim();
+        Assert.Equal(1f, rotate.transform.forward.z, 3);
+        // the nearest leaves the range: the muzzle turns to the one left in it
+        near.position += new Vector3(8f, 0f, 0f);
+        aim();
+        Assert.Equal(1f, rotate.transform.forward.z, 3);
     }
 }

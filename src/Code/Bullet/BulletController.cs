@@ -241,8 +241,8 @@ public class BulletController : ChaseTarget
         KillSeq();
         ResetColor();
 
-        Color c = _mainMaterial.GetColor("_Color");
-        Color ec = _mainMaterial.GetColor("_EmissionColor");
+        Color c = _renderer.sharedMaterial.GetColor("_Color");
+        Color ec = _renderer.sharedMaterial.GetColor("_EmissionColor");
         c *= 2.5f;
         ec *= 2.5f;
 
@@ -273,8 +273,8 @@ public class BulletController : ChaseTarget
         KillSeq();
         ResetColor();
 
-        Color c = _mainMaterial.GetColor("_Color");
-        Color ec = _mainMaterial.GetColor("_EmissionColor");
+        Color c = _renderer.sharedMaterial.GetColor("_Color");
+        Color ec = _renderer.sharedMaterial.GetColor("_EmissionColor");
         c *= 1.5f;
         ec *= 1.5f;
 
@@ -363,6 +363,7 @@ public class BulletController : ChaseTarget
             if(_limitSecond <= 0f)
             {
                 HitBreak(true);
+                if (gameObject.activeSelf == false) return;
             }
         }
 

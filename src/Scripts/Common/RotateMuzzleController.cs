@@ -38,6 +38,7 @@ public class RotateMuzzleController : MonoBehaviour
 			return;
 		}
 
+		_targetEnemy = null;
 		foreach( EnemyController item in _main.LiveEnemies ){
 			//距離都合
 			float d = Vector3.Distance( this.transform.position, item.transform.position );
