@@ -43,4 +43,20 @@ public class StartTests
         Assert.Equal(PlayerType.GON1, main.CurPlayer.Data.type);
         Assert.Equal(3, main.CurPlayer.Life);
     }
+
+    [Fact]
+    public void ASaveWithNoLanguageStartsInTheSystemLanguage()
+    {
+        string dir = Scene.NewDataDir();
+        MainController main = Scene.Start(dir);
+        main.IsTraining = false;
+        main.SaveManager.SaveAll();
+        MainSaveData data = main.SaveManager.LoadAll();
+        data.curLangType = LangType.NONE;
+        ES2.Save(LitJson.JsonMapper.ToJson(data), "tmlcsd_2");
+
+        main = Scene.Start(dir, "Japanese");
+        Assert.False(main.IsTraining);
+        Assert.Equal(LangType.Japanese, main.LangManager.CurLang);
+    }
 }

@@ -20,7 +20,7 @@ public class LangManager : MonoBehaviour
         }
         else if (loadData.curLangType == LangType.NONE)
         {
-            if (Application.systemLanguage == SystemLanguage.Japanese){ SwitchLang(LangType.English); }
+            if (Application.systemLanguage == SystemLanguage.Japanese){ SwitchLang(LangType.Japanese); }
             else { SelectLang(); }
         }
         else
