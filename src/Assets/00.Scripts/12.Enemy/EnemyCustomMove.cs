@@ -31,6 +31,7 @@ public class EnemyCustomMove : MonoBehaviour
 		_zigzagData = data.zigzagData;
 
 		_isJump    = false;
+		_jumping   = false;
 		_isZigzag  = false;
 		if(_jumpData != null)
 		{

@@ -70,7 +70,8 @@ public class CityMaker : MonoBehaviour
         Vector3 cityCenter = _posManager.GetPosition();
         Vector3 cityRect = new Vector3(Random.Range(RECT_MIN, RECT_MAX), 0, Random.Range(RECT_MIN, RECT_MAX));
 
-        for (int i = 0; i < Random.Range(GROUP_COUNT_MIN, GROUP_COUNT_MAX + 1); i++)
+        int groupCount = Random.Range(GROUP_COUNT_MIN, GROUP_COUNT_MAX + 1);
+        for (int i = 0; i < groupCount; i++)
         {
             CreateGroup();
 

@@ -139,6 +139,7 @@ public class RewardObject : MonoBehaviour {
             return;
         }
 
+        if (count < rate) rate = count;
         count -= rate;
         var pos = transform.position;
         pos.y += 3;

@@ -613,8 +613,8 @@ public class EnemyDataManager : MonoBehaviour
         //--------------
         apacheB.material = _main.MaterialManager.enemy3;
         apacheB.displayCountLimit = 2;
-        manmothC.limitDistanceExteW = 20;
-        manmothC.limitDistanceExteH = 20;
+        apacheB.limitDistanceExteW = 20;
+        apacheB.limitDistanceExteH = 20;
         apacheB.chaseSpeed = 0.5f;
         apacheB.animScale = 1;
         apacheB.speed = 18;
