@@ -203,7 +203,7 @@ public class EnemyMaker : MonoBehaviour {
         else
         {
             // Make new unit
-            GameObject newEnemyObj = (GameObject)Instantiate(newEnemyData.prefab);
+            GameObject newEnemyObj = Instantiate(newEnemyData.prefab);
 
             EnemyController newEnemy = newEnemyObj.GetComponent<EnemyController>();
             newEnemy.SetParams(this);
