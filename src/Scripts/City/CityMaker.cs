@@ -156,7 +156,7 @@ public class CityMaker : MonoBehaviour
                 prefab = prefabWood;
             }
 
-            GameObject goBuil = Instantiate(prefab) as GameObject;
+            GameObject goBuil = Instantiate(prefab);
             BuildingController conBuil = goBuil.GetComponent<BuildingController>();
             conBuil.SetParams(this);
             _allBuils.Add(conBuil);
