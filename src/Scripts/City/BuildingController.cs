@@ -30,8 +30,7 @@ public class BuildingController : IUpdatable
     public void StartRun(BuilType builType, Vector3 size, Rect rect, float duration, float delay, BreakObjInitSetting initSetting)
     {
         _builType = builType;
-        Vector3 scale = Vector3.zero;
-        this.transform.localScale = scale;
+        this.transform.localScale = Vector3.zero;
         _hitObject.ForceSetRect(rect);
 
         initSetting.initPos.y = -500;
