@@ -240,8 +240,7 @@ public class EnemyController : ChaseTarget {
 		// 始点
 		if (startTime < 0f) {
 			AnimationState state = _animation[_animation.clip.name];
-			float length = state.clip.length;
-			startTime = UnityEngine.Random.Range(0f, length);
+			startTime = UnityEngine.Random.Range(0f, state.clip.length);
 		}
 
 		// アニメーションスタート
