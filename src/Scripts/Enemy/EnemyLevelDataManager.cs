@@ -667,7 +667,7 @@ public class EnemyLevelDataManager : MonoBehaviour {
 	
 	protected EnemyGroupData CreateGroupData(EnemyWaveData wave, int chooseValue, EnemyPosType posType, bool isDown, float rectWidth, float rectHeight, float widthScopeMin = -100f, float widthScopeMax = -100f) {
 		EnemyGroupData group = new EnemyGroupData();
-		for(int eventValue = 0; eventValue < chooseValue; eventValue++) {
+		for(int i = 0; i < chooseValue; i++) {
 			wave.groupList.Add(group);
 		}
 		
