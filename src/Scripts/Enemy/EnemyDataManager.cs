@@ -900,13 +900,13 @@ public class EnemyDataManager : MonoBehaviour
         bearC.particle = _main.Particle.dataEnemyBreak4;
         bearC.muzzleData = muzzleTrex;
         //--------------
-        BulletSoundData bulletSoundDroneB = new BulletSoundData();
-        bulletSoundDroneB.seData = MainController.Instance.SoundMaker.seHitRocket;
-        bulletSoundDroneB.volume = 0.35f;
-        bulletSoundDroneB.pitch = 0.9f;
-        bulletSoundDroneB.timePitch = true;
-        bulletSoundDroneB.timePitchRate = 0.2f;
-        bulletSoundDroneB.killOld = true;
+        BulletSoundData bulletSoundSharkA = new BulletSoundData();
+        bulletSoundSharkA.seData = MainController.Instance.SoundMaker.seHitRocket;
+        bulletSoundSharkA.volume = 0.35f;
+        bulletSoundSharkA.pitch = 0.9f;
+        bulletSoundSharkA.timePitch = true;
+        bulletSoundSharkA.timePitchRate = 0.2f;
+        bulletSoundSharkA.killOld = true;
         EnemyMissileData missileDataSharkA = new EnemyMissileData();
         missileDataSharkA.rotateSpeed = 0.3f;
         BulletData bulletSharkA = new BulletData();
@@ -920,7 +920,7 @@ public class EnemyDataManager : MonoBehaviour
         bulletSharkA.speed = 27;
         bulletSharkA.damage = 5;
         bulletSharkA.enemyMissileData = missileDataSharkA;
-        bulletSharkA.hitSound = bulletSoundDroneB;
+        bulletSharkA.hitSound = bulletSoundSharkA;
         MuzzleData muzzleSharkA = new MuzzleData();
         muzzleSharkA.rapidCount = 1;
         muzzleSharkA.restInterval = 3;
