@@ -869,21 +869,21 @@ public class EnemyDataManager : MonoBehaviour
         trexA.particle = _main.Particle.dataEnemyBreak4;
         trexA.zMargin = 20;
         //--------------
-        BulletData bulletTrex = new BulletData();
-        bulletTrex.isFlush = true;
-        bulletTrex.rotateSpeed = 2000;
-        bulletTrex.prefab = _main.MuzzleManager.goEnemyBullet;
-        bulletTrex.material = _main.MaterialManager.orangeSuper;
-        bulletTrex.particle = _main.Particle.dataBigBulletBreak;
-        bulletTrex.trailParticle = _main.Particle.dataTrailBullet;
-        bulletTrex.trailPos.z = -1;
-        bulletTrex.changeParticleColor = true;
-        bulletTrex.speed = 30;
-        MuzzleData muzzleTrex = new MuzzleData();
-        muzzleTrex.rapidCount = 3;
-        muzzleTrex.rapidInterval = 0.1f;
-        muzzleTrex.restInterval = 1;
-        muzzleTrex.bulletData = bulletTrex;
+        BulletData bulletBearC = new BulletData();
+        bulletBearC.isFlush = true;
+        bulletBearC.rotateSpeed = 2000;
+        bulletBearC.prefab = _main.MuzzleManager.goEnemyBullet;
+        bulletBearC.material = _main.MaterialManager.orangeSuper;
+        bulletBearC.particle = _main.Particle.dataBigBulletBreak;
+        bulletBearC.trailParticle = _main.Particle.dataTrailBullet;
+        bulletBearC.trailPos.z = -1;
+        bulletBearC.changeParticleColor = true;
+        bulletBearC.speed = 30;
+        MuzzleData muzzleBearC = new MuzzleData();
+        muzzleBearC.rapidCount = 3;
+        muzzleBearC.rapidInterval = 0.1f;
+        muzzleBearC.restInterval = 1;
+        muzzleBearC.bulletData = bulletBearC;
 
         bearC.isBoss = true;
         bearC.material = _main.MaterialManager.enemy3;
@@ -898,7 +898,7 @@ public class EnemyDataManager : MonoBehaviour
         bearC.score = 300;
         bearC.scoreHard = 500;
         bearC.particle = _main.Particle.dataEnemyBreak4;
-        bearC.muzzleData = muzzleTrex;
+        bearC.muzzleData = muzzleBearC;
         //--------------
         BulletSoundData bulletSoundSharkA = new BulletSoundData();
         bulletSoundSharkA.seData = MainController.Instance.SoundMaker.seHitRocket;
