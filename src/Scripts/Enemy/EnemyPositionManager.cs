@@ -103,7 +103,7 @@ public class EnemyPositionManager : BreakObjPositionManager
         switch (type)
         {
             case DirectionType.UP: angle += 180f; break;
-            case DirectionType.DOWN: angle = angle; break;
+            case DirectionType.DOWN: break;
             case DirectionType.RIGHT: angle += 270f; break;
             case DirectionType.LEFT: angle = 90f - angle; break;
         }
