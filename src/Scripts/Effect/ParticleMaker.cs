@@ -57,7 +57,7 @@ public class ParticleMaker : MonoBehaviour
 
         for (int i = 0; i < count; i++)
         {
-            GameObject go = GameObject.Instantiate(prefab) as GameObject;
+            GameObject go = GameObject.Instantiate(prefab);
             go.transform.parent = this.transform;
 
             ParticleController con = go.GetComponent<ParticleController>();

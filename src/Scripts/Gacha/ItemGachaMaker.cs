@@ -126,7 +126,7 @@ public class ItemGachaMaker : MonoBehaviour
 
     protected void CreateGachaConOne(ItemGachaData gachaData, int i, bool isUnlock)
     {
-        GameObject go = GameObject.Instantiate(gachaData.prefab) as GameObject;
+        GameObject go = GameObject.Instantiate(gachaData.prefab);
         go.transform.parent = transform.Find("ItemGachas");
         ItemGachaController con = go.AddComponent<ItemGachaController>();
         con.SetParams(this, gachaData, isUnlock);

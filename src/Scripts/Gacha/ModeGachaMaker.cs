@@ -68,7 +68,7 @@ public class ModeGachaMaker : MonoBehaviour
         data.unlockScore = 0;
         data.unlockTopScore = 10000;
 
-        GameObject go = GameObject.Instantiate(data.prefab) as GameObject;
+        GameObject go = GameObject.Instantiate(data.prefab);
         go.transform.parent = transform.Find("ModeGachas");
         ModeGachaController con = go.AddComponent<ModeGachaController>();
         con.SetParams(this, data, isUnlock);

@@ -90,7 +90,7 @@ public class PlayerGachaMaker : MonoBehaviour
 
 	protected void CreateGachaConOne(PlayerMaker playerMaker, PlayerGachaData gachaData, int i, bool isUnlock, PlayerType lastSpitPlayer)
 	{
-		GameObject go = Instantiate(gachaData.prefab) as GameObject;
+		GameObject go = Instantiate(gachaData.prefab);
 		go.transform.parent = transform.Find("PlayerGachas");
 		PlayerGachaController con = go.AddComponent<PlayerGachaController>();
 		con.SetParams(playerMaker, gachaData, isUnlock, lastSpitPlayer);

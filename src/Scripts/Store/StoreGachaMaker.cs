@@ -103,7 +103,7 @@ public class StoreGachaMaker : MonoBehaviour
 
     protected void CreateGachaConOne(StoreGachaData gachaData, int i, bool isUnlock)
     {
-        GameObject goGacha = Instantiate(gachaData.prefab) as GameObject;
+        GameObject goGacha = Instantiate(gachaData.prefab);
         goGacha.transform.parent = this.transform.Find("StoreGachas");
         StoreGachaController conGacha = goGacha.AddComponent<StoreGachaController>();
         conGacha.SetParams(this, gachaData, isUnlock);
