@@ -9,9 +9,9 @@ public class PlayerGachaMaker : MonoBehaviour
 
 	public void BeginGame()
 	{
-		foreach(PlayerGachaController sprayCon in _allGachaControllerList)
+		foreach(PlayerGachaController gachaCon in _allGachaControllerList)
 		{
-			sprayCon.Close();
+			gachaCon.Close();
 		}
 	}
 
@@ -31,19 +31,19 @@ public class PlayerGachaMaker : MonoBehaviour
 
 		List<PlayerGachaController> unlockGachaList = new List<PlayerGachaController>();
 		unlockGachaList.Clear();
-		foreach(PlayerGachaController sprayCon in _allGachaControllerList)
+		foreach(PlayerGachaController gachaCon in _allGachaControllerList)
 		{
-			if(sprayCon.CheckUnlock()){
-				unlockGachaList.Add(sprayCon);
+			if(gachaCon.CheckUnlock()){
+				unlockGachaList.Add(gachaCon);
 			}else{
-				sprayCon.Die();
+				gachaCon.Die();
 			}
 		}
 
-		foreach(PlayerGachaController sprayCon in unlockGachaList)
+		foreach(PlayerGachaController gachaCon in unlockGachaList)
 		{
-			sprayCon.StartRun(pos);
-			sprayCon.StartDisplayModels();
+			gachaCon.StartRun(pos);
+			gachaCon.StartDisplayModels();
 
 			if(unlockGachaList.Count > XMAX_NUM)
 			{
