@@ -41,19 +41,19 @@ public class ItemGachaMaker : MonoBehaviour
     {
         _spitCount = 3;
 
-        int disX = 6;
-        int numX = 3;
+        int lineNum = 6;
+        int linePer = 3;
         float startPosX = -8;
 
-        float disZ = -7;
+        float lineDistance = -7;
         float distBack = 18;
 
         Vector3 genePos = Vector3.zero;
         genePos.z = 10f;
         genePos.x = startPosX;
 
-        int countX = 0;
-        int countY = 0;
+        int cntLinePer = 0;
+        int cntLine = 0;
 
         List<ItemGachaController> unlockGachaControllerList = new List<ItemGachaController>();
         unlockGachaControllerList.Clear();
@@ -75,29 +75,29 @@ public class ItemGachaMaker : MonoBehaviour
             con.StartRun(genePos);
             con.StartDisplayIcon();  //表示を開始
 
-            if (unlockGachaControllerList.Count > disX)     //数量が多い
+            if (unlockGachaControllerList.Count > lineNum)     //数量が多い
             {
-                countX++;
-                if (countX >= numX)
+                cntLinePer++;
+                if (cntLinePer >= linePer)
                 {
-                    countX = 0;
+                    cntLinePer = 0;
 
-                    genePos.x += disZ / 2;
+                    genePos.x += lineDistance / 2;
                 }
             }
 
-            countY++;
-            if (countY >= disX)
+            cntLine++;
+            if (cntLine >= lineNum)
             {
-                countY = 0;
-                countX = 0;
+                cntLine = 0;
+                cntLinePer = 0;
 
                 genePos.x = startPosX;
                 genePos.z += distBack;
             }
             else
             {
-                genePos.x += disZ;
+                genePos.x += lineDistance;
             }
         }
     }
