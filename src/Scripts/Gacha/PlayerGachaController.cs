@@ -60,17 +60,17 @@ public class PlayerGachaController : GachaController
 
 		if(removeModel == null)
 		{
-			StartDisplayModels2(count);
+			DisplayModel(count);
 		}
 		else
 		{
 			_playerMaker.ModelMaker.HideOne(removeModel, 0.14f, () => {
-				StartDisplayModels2(count);
+				DisplayModel(count);
 			});
 		}
 	}
 
-	protected void StartDisplayModels2(int count)
+	protected void DisplayModel(int count)
 	{
 		if(_seq != null){
 			_seq.Kill(false);
