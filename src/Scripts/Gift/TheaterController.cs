@@ -21,8 +21,7 @@ public class TheaterController : MonoBehaviour {
 			return;
 		}
 
-		int coin = _main.Score.CoinCount;
-		if (coin <= 40) {
+		if (_main.Score.CoinCount <= 40) {
 			_spitCount = 60;
 		} else {
 			_spitCount = 40;
