@@ -158,13 +158,13 @@ public class CameraController : MonoBehaviour
 			.InsertCallback(0.5f + 0.6f + 0.3f,()=> {
 				playParticle();
 
-				var pp = _camera.transform.localPosition;
+				var pos = _camera.transform.localPosition;
 				_camera.transform.localPosition += _camera.transform.TransformDirection(Vector3.forward) * 10f;
-				CameraMove(pp, _camera.transform.localEulerAngles, 0f, 0.15f, Ease.OutCubic, () => {});;
+				CameraMove(pos, _camera.transform.localEulerAngles, 0f, 0.15f, Ease.OutCubic, () => {});
 			})
 			.InsertCallback(0.5f + 0.6f + 0.3f + 0.15f, () => {
-				var pp = _camera.transform.localPosition +  _camera.transform.TransformDirection(Vector3.back) * 2f;
-				CameraMove(pp, _camera.transform.localEulerAngles, 0f, 1.5f, Ease.OutSine, () => {});
+				var pos = _camera.transform.localPosition +  _camera.transform.TransformDirection(Vector3.back) * 2f;
+				CameraMove(pos, _camera.transform.localEulerAngles, 0f, 1.5f, Ease.OutSine, () => {});
 			})
 			.InsertCallback(0.5f + 0.6f + 0.3f + 0.15f + 1.5f, ()=> {
 				CameraMove(_defaultPos, _camera.transform.localEulerAngles, 0f, 0.6f, Ease.InOutQuart, () => {});
