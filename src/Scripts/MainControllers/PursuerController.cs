@@ -35,7 +35,7 @@ public class PursuerController : MonoBehaviour {
 		SetHead(18.75f);
 
 		for (int i = 0; i < CREATE_SPRITE_COUNT + 1; i++) {
-			var oneObj = Instantiate(prefabSprite) as GameObject;
+			var oneObj = Instantiate(prefabSprite);
 			oneObj.transform.parent = transform;
 
 			var pLocal = Vector3.zero;

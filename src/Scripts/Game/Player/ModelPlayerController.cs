@@ -20,7 +20,7 @@ public class ModelPlayerController : MonoBehaviour
 	{
 		_data = data;
 
-		_body = ( (GameObject)Instantiate( data.prefab.transform.Find( "Body" ).gameObject ) ).transform;
+		_body = Instantiate( data.prefab.transform.Find( "Body" ).gameObject ).transform;
 		_body.parent = transform;
 		_body.localPosition = new Vector3( 0f, data.modelOffsetY, 0f );
 

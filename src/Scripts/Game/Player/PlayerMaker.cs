@@ -187,7 +187,7 @@ public class PlayerMaker : MonoBehaviour
 	public PlayerController CreateOne( PlayerData playerData, Vector3 startPos, Vector3 endPos, bool jump=false, bool infinity=false )
 	{
 		// プレハブから生成する
-		GameObject go = (GameObject)Instantiate( playerData.prefab );
+		GameObject go = Instantiate( playerData.prefab );
 		PlayerController result = go.GetComponent< PlayerController >();
 		result.SetParams( playerData, this );
 

@@ -80,7 +80,7 @@ public class PowerObjectMaker : MonoBehaviour {
 			break;
 		}
 
-		var newOne = Instantiate(prefabObj) as GameObject;
+		var newOne = Instantiate(prefabObj);
 
 		var com = newOne.GetComponent<PowerObjectController>();
 		_allObjects.Add(com);
