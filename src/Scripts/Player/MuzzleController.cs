@@ -146,12 +146,12 @@ public class MuzzleController : MonoBehaviour
 			if( _rotateMuzzle != null ) tRot = _rotateMuzzle.transform;
 		}
 
-		float lineMargin = (float)( ( _lineGrade - 1 ) * ( _data.lineMargin * 0.5f ) );
+		float lineMargin = ( _lineGrade - 1 ) * ( _data.lineMargin * 0.5f );
 		Vector3 vec = this.transform.eulerAngles;
 		for( int i = 0; i < _lineGrade; i ++ ){
 			if( _data.angleWAddRandom > 0 ) vec.y = Random.Range( _data.angleW, _data.angleW + _data.angleWAddRandom );
 			this.transform.localPosition = _defPos;
-			this.transform.localPosition += this.transform.localRotation * Vector3.right * (float)( i * _data.lineMargin - lineMargin );
+			this.transform.localPosition += this.transform.localRotation * Vector3.right * ( i * _data.lineMargin - lineMargin );
 			_main.CreateBullet( this, _data.bulletData, this.transform.position, vec, _ownerEnemy, tRot );
 			if( _data.angleWAddAngle > 0 ) vec.y += _data.angleWAddAngle;
 
