@@ -48,8 +48,8 @@ public class MuzzleController : MonoBehaviour
 		// 回転machine取得
 		//----------------------------
 		if( _data.syncAngle || _data.syncAngle2 ){
-			RotateMuzzleController[] ar_rmc = this.transform.parent.parent.GetComponentsInChildren<RotateMuzzleController>();
-			foreach( RotateMuzzleController rot in ar_rmc ){
+			RotateMuzzleController[] rotateMuzzles = this.transform.parent.parent.GetComponentsInChildren<RotateMuzzleController>();
+			foreach( RotateMuzzleController rot in rotateMuzzles ){
 				bool isCheck = false;
 				if( ! _data.syncAngle2 && rot.name != "RotateMuzzle2" ) isCheck = true;
 				if( _data.syncAngle2 && rot.name == "RotateMuzzle2" ) isCheck = true;
@@ -147,13 +147,13 @@ public class MuzzleController : MonoBehaviour
 		}
 
 		float lineMargin = ( _lineGrade - 1 ) * ( _data.lineMargin * 0.5f );
-		Vector3 vec = this.transform.eulerAngles;
+		Vector3 angle = this.transform.eulerAngles;
 		for( int i = 0; i < _lineGrade; i ++ ){
-			if( _data.angleWAddRandom > 0 ) vec.y = Random.Range( _data.angleW, _data.angleW + _data.angleWAddRandom );
+			if( _data.angleWAddRandom > 0 ) angle.y = Random.Range( _data.angleW, _data.angleW + _data.angleWAddRandom );
 			this.transform.localPosition = _defPos;
 			this.transform.localPosition += this.transform.localRotation * Vector3.right * ( i * _data.lineMargin - lineMargin );
-			_main.CreateBullet( this, _data.bulletData, this.transform.position, vec, _ownerEnemy, tRot );
-			if( _data.angleWAddAngle > 0 ) vec.y += _data.angleWAddAngle;
+			_main.CreateBullet( this, _data.bulletData, this.transform.position, angle, _ownerEnemy, tRot );
+			if( _data.angleWAddAngle > 0 ) angle.y += _data.angleWAddAngle;
 
 			if( _main.IsPlay ) _liveBulletCount ++;
 		}
