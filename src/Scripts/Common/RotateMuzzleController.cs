@@ -82,9 +82,9 @@ public class RotateMuzzleController : MonoBehaviour
 		Quaternion rot = Quaternion.LookRotation( target );
 		transform.rotation = Quaternion.Slerp( transform.rotation, rot, Time.deltaTime * _main.TimeScale * speedY * staySpeed );
 
-		Vector3 vec = this.transform.eulerAngles;
-		vec.x = 0.0f;
-		vec.z = 0.0f;
-		this.transform.eulerAngles = vec;
+		Vector3 euler = this.transform.eulerAngles;
+		euler.x = 0.0f;
+		euler.z = 0.0f;
+		this.transform.eulerAngles = euler;
 	}
 }
