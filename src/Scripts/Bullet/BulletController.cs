@@ -172,7 +172,7 @@ public class BulletController : ChaseTarget
         if (_bulletData.missileData != null)
         {
             if (_missile == null) _missile = gameObject.AddComponent<MissileAttachment>();
-            _missile.StartRun(_bulletData.missileData);;
+            _missile.StartRun(_bulletData.missileData);
         }
         
         if (_bulletData.enemyMissileData != null)
@@ -339,9 +339,9 @@ public class BulletController : ChaseTarget
 
         KillSeq();
 
-        Vector3 dieEuler = Vector3.zero;
-        dieEuler.y = -3000f;
-        transform.localPosition = dieEuler;
+        Vector3 diePos = Vector3.zero;
+        diePos.y = -3000f;
+        transform.localPosition = diePos;
 
         _maker.DieBullet(this);
 
