@@ -28,7 +28,7 @@ public class BulletMaker : MonoBehaviour
         {
             BulletData data = new BulletData();
             data.prefab = b;
-            CreateBullet(null, data, Vector3.zero, Vector2.zero, null, null, true);
+            CreateBullet(null, data, Vector3.zero, Vector3.zero, null, null, true);
         }
 
         Reset();
