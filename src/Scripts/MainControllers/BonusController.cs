@@ -42,11 +42,11 @@ public class BonusController : MonoBehaviour {
 			_oldTime = loadData.oldBonusTime;
 		}
 
-		int c = 0;
-		if (_main.IsTraining) c = 1;
+		int unlockCount = 0;
+		if (_main.IsTraining) unlockCount = 1;
 
 		_rewardObj = GetComponent<RewardObject>();
-		_rewardObj.SetParams(c);
+		_rewardObj.SetParams(unlockCount);
 
 		_text = GetComponentInChildren<TextMesh>();
 
