@@ -37,7 +37,7 @@ public class BonusController : MonoBehaviour {
 		_isSpitedFirst = loadData.isSpitedFirstBonus;
 		if (_main.IsTraining) {
 			_oldTime = System.DateTime.Now;
-			_oldTime = _oldTime.AddMinutes(-360);
+			_oldTime = _oldTime.AddMinutes(-SPIT_MINUTE);
 		} else {
 			_oldTime = loadData.oldBonusTime;
 		}
