@@ -203,7 +203,7 @@ public class PlayerController : IUpdatable
 			case DirectionType.UP:		return Vector3.forward;
 			case DirectionType.DOWN:	return Vector3.back;
 			case DirectionType.RIGHT:	return Vector3.right;
-			case DirectionType.LEFT:	return new Vector3( -1f, 0f, 0f );
+			case DirectionType.LEFT:	return Vector3.left;
 		}
 		return Vector3.zero;
 	}
