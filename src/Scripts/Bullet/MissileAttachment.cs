@@ -73,18 +73,18 @@ public class MissileAttachment : MonoBehaviour
 
 		if( ! _missileData.bulletTargetting ){
 			foreach( EnemyController item in _main.LiveEnemies ){
-				SetTarget2( item );
+				SetTargetOne( item );
 			}
 		}else{
 			foreach( BulletController item in _main.LiveEnemyBullets ){
-				SetTarget2( item );
+				SetTargetOne( item );
 			}
 		}
 
 		ChooseTarget();
 	}
 
-	protected void SetTarget2( ChaseTarget target )
+	protected void SetTargetOne( ChaseTarget target )
 	{
 		if( ! CanBreak( target ) ) return;
 
@@ -113,18 +113,18 @@ public class MissileAttachment : MonoBehaviour
 
 		if( ! _missileData.bulletTargetting ){
 			foreach( EnemyController item in _main.LiveEnemies ){
-				ResetTarget2( item );
+				ResetTargetOne( item );
 			}
 		}else{
 			foreach( BulletController item in _main.LiveEnemyBullets ){
-				ResetTarget2( item );
+				ResetTargetOne( item );
 			}
 		}
 
 		ChooseTarget();
 	}
 
-	protected void ResetTarget2( ChaseTarget target )
+	protected void ResetTargetOne( ChaseTarget target )
 	{
 		if( ! CanBreak( target ) ) return;
 
@@ -148,16 +148,16 @@ public class MissileAttachment : MonoBehaviour
 
 		if( ! _missileData.bulletTargetting ){
 			foreach( EnemyController item in _main.LiveEnemies ){
-				SetNearTarget2( item );
+				SetNearTargetOne( item );
 			}
 		}else{
 			foreach( BulletController item in _main.LiveEnemyBullets ){
-				SetNearTarget2( item );
+				SetNearTargetOne( item );
 			}
 		}
 	}
 
-	protected void SetNearTarget2( ChaseTarget target )
+	protected void SetNearTargetOne( ChaseTarget target )
 	{
 		if( ! CanBreak( target ) ) return;
 
