@@ -51,14 +51,14 @@ public class SupportAttachment : MonoBehaviour
 		if( _target == null || ( ! _target.gameObject.activeSelf && _data.resetTarget ) ){
 			bool isResetSpeed = false;
 			foreach( EnemyController item in _main.LiveEnemies ){
-				if( SetTarget2( item ) ) isResetSpeed = true;
+				if( SetTargetOne( item ) ) isResetSpeed = true;
 			}
 
 			if( isResetSpeed ) _rotateSpeed = _data.rotateSpeed;
 		}
 	}
 
-	protected bool SetTarget2( ChaseTarget target )
+	protected bool SetTargetOne( ChaseTarget target )
 	{
 		//----------------------------
 		// 距離が近いもの
