@@ -37,17 +37,17 @@ public class GurdianAttachment : MonoBehaviour
         _target = null;
 
         float lastLenght = 100000f;
-        foreach (EnemyController b in _main.LiveEnemies)
+        foreach (EnemyController enemy in _main.LiveEnemies)
         {
             //プレイヤーから遠い
-            if (Vector3.Distance(_main.PlayerPos, b.transform.position) > _data.targetDistanceLimit) continue;
+            if (Vector3.Distance(_main.PlayerPos, enemy.transform.position) > _data.targetDistanceLimit) continue;
             //プレイヤーの後ろにいる
-            if (b.transform.position.z < _main.PlayerPos.z - _data.targetBackLimit) continue;
+            if (enemy.transform.position.z < _main.PlayerPos.z - _data.targetBackLimit) continue;
 
-            float targetingLength = Vector3.Distance(transform.position, b.transform.position);
+            float targetingLength = Vector3.Distance(transform.position, enemy.transform.position);
             if (targetingLength < lastLenght)
             {
-                _target = b;
+                _target = enemy;
                 lastLenght = targetingLength;
             }
         }
