@@ -11,7 +11,7 @@ public class InputController : IUpdatable
 	protected float _switchDistance = 10.0f;
 
 	/// <summary>スライド量に対する時間係数</summary>
-	protected float _timeScaleDiv = 10.5f;
+	protected float _timeScaleRate = 10.5f;
 
 	/// <summary>前フレーム情報：タッチの位置</summary>
 	protected Vector2 _oldTouchPos;
@@ -65,13 +65,13 @@ public class InputController : IUpdatable
 		_slideLevelType = type;
 		switch (_slideLevelType) {
 		case SlideLevelType.HIGH:
-			_timeScaleDiv = 38.35f;
+			_timeScaleRate = 38.35f;
 			break;
 		case SlideLevelType.DEFAULT:
-			_timeScaleDiv = 31.04f;
+			_timeScaleRate = 31.04f;
 			break;
 		case SlideLevelType.LOW:
-			_timeScaleDiv = 26.08f;
+			_timeScaleRate = 26.08f;
 			break;
 		}
 	}
@@ -184,7 +184,7 @@ public class InputController : IUpdatable
 		//スワイプの種類に応じて、ゲーム停止の仕方を変える
 		switch (_scroll) {
 		case ScrollType.HEIGHT:
-			_main.TimeScale = Mathf.Abs (distanceH * _timeScaleDiv);
+			_main.TimeScale = Mathf.Abs (distanceH * _timeScaleRate);
 			if (axisY > 0) {
 				SetPlayerDirection (DirectionType.UP);
 			} else if (axisY < 0) {
@@ -192,7 +192,7 @@ public class InputController : IUpdatable
 			}
 			break;
 		case ScrollType.WIDTH:
-			_main.TimeScale = Mathf.Abs (distanceW * _timeScaleDiv);
+			_main.TimeScale = Mathf.Abs (distanceW * _timeScaleRate);
 			if (axisX > 0) {
 				SetPlayerDirection (DirectionType.RIGHT);
 			} else if (axisX < 0) {
