@@ -41,15 +41,15 @@ public class PowerObjectMaker : MonoBehaviour {
 
 	public void CreateObjects(ObjectType objType, ItemType itemType, Vector3 pos, int count, Vector3 endPos, bool isQuick = false, int coinRate = 1) {
 		var useType = objType;
-		int use = coinRate;
+		int useRate = coinRate;
 		for (int i = 0; i < count; i++) {
 			useType = objType;
-			use = coinRate;
+			useRate = coinRate;
 			if (_isBigCoin && objType == ObjectType.COIN && Random.Range(0,4) == 0) {
 				useType = ObjectType.COIN_BIG;
-				use = Mathf.RoundToInt(coinRate * 5);
+				useRate = Mathf.RoundToInt(coinRate * 5);
 			}
-			CreateOneObj(useType, itemType, i, pos, endPos, isQuick, use);
+			CreateOneObj(useType, itemType, i, pos, endPos, isQuick, useRate);
 		}
 	}
 
