@@ -299,9 +299,7 @@ public class PlayerMuzzleDataManager : MonoBehaviour
 	// ビームデータ作成
 	public BeamData CreateBeamData()
 	{
-		var result = new BeamData();
-
-		return result;
+		return new BeamData();
 	}
 
 	// ローリングデータを作る
