@@ -431,12 +431,12 @@ public class MainController : MonoBehaviour {
         get { return _curMode; }
     }
     public void SwitchMode() {
-        if (_curMode == ModeType.NOMAL) {
+        if (_curMode == ModeType.NORMAL) {
             _curMode = ModeType.HARD;
         }else if(_curMode == ModeType.HARD){
-            _curMode = ModeType.NOMAL;
+            _curMode = ModeType.NORMAL;
         }else if (_curMode == ModeType.ZEN) {
-            _curMode = ModeType.NOMAL;
+            _curMode = ModeType.NORMAL;
         }
 
         _enemyMaker.SwitchLevelList();

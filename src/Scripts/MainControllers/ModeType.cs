@@ -1,3 +1,3 @@
 public enum ModeType {
-    NORMAL, NOMAL = NORMAL, COMMON = NORMAL, HARD, ZEN
+    NORMAL, HARD, ZEN
 }

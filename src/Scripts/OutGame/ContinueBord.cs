@@ -154,7 +154,7 @@ public class ContinueBord : MonoBehaviour {
 
 		gameObject.SetActive(true);
 
-		if(_main.CurMode == ModeType.COMMON || _main.CurMode == ModeType.ZEN){
+		if(_main.CurMode == ModeType.NORMAL || _main.CurMode == ModeType.ZEN){
 			_coinRate = Mathf.RoundToInt(_main.Score.Score / ((float) 70));
 		}else if(_main.CurMode == ModeType.HARD){
 			_coinRate = Mathf.RoundToInt(_main.Score.Score / ((float) 60));
