@@ -155,9 +155,9 @@ public class ContinueBord : MonoBehaviour {
 		gameObject.SetActive(true);
 
 		if(_main.CurMode == ModeType.NORMAL || _main.CurMode == ModeType.ZEN){
-			_coinRate = Mathf.RoundToInt(_main.Score.Score / ((float) 70));
+			_coinRate = Mathf.RoundToInt(_main.Score.Score / 70f);
 		}else if(_main.CurMode == ModeType.HARD){
-			_coinRate = Mathf.RoundToInt(_main.Score.Score / ((float) 60));
+			_coinRate = Mathf.RoundToInt(_main.Score.Score / 60f);
 		}
 		if(_coinRate < 10){
 			_coinRate = 10;

@@ -27,7 +27,7 @@ public class ResultTextMaker : MonoBehaviour
 
 	protected void CreateControllerOne(ItemType type)
 	{
-		var obj = Instantiate(prefab) as GameObject;
+		var obj = Instantiate(prefab);
 		obj.transform.SetParent(transform);
 		var controller = obj.GetComponent<ResultTextController>();
 		controller.Init(type);

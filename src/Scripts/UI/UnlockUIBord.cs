@@ -61,7 +61,7 @@ public class UnlockUIBord : MonoBehaviour
 			return;
 		}
 
-		var score1 = (float)_main.Score.OldScore.ToString().Length * (float)_main.Score.OldScore.ToString().Length;
+		var score1 = (float)_main.Score.OldScore.ToString().Length * _main.Score.OldScore.ToString().Length;
 		var count = Mathf.RoundToInt(_main.Score.OldScore / score1);
 		if (count < 1)
 		{

@@ -28,7 +28,7 @@ public class AddScoreMaker : MonoBehaviour
 
 	protected void CreateAddScore (Vector3 defaultScale)
 	{
-		GameObject obj = Instantiate (prefab) as GameObject;
+		GameObject obj = Instantiate (prefab);
 		obj.transform.SetParent (transform);
 
 		AddScoreController c = obj.GetComponent<AddScoreController> ();
