@@ -18,8 +18,8 @@ public class TimeManager : IUpdatable {
         set {
             _transformSpeed = 15f;
 
-            if (value <= 0f) {
-                value = 0f;
+            if (value <= Limit_MIN) {
+                value = Limit_MIN;
             }else if (value >= Limit_MAX) {
                 value = Limit_MAX;
             }
@@ -47,8 +47,8 @@ public class TimeManager : IUpdatable {
 
         _timeScale += (_timeScaleTarget - _timeScale) * (deltaTime * _transformSpeed);
 
-        if (_timeScale <= 0f) {
-            _timeScale = 0f;
+        if (_timeScale <= Limit_MIN) {
+            _timeScale = Limit_MIN;
         }else if (_timeScale >= Limit_MAX) {
             _timeScale = Limit_MAX;
         }
