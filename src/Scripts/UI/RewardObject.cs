@@ -111,13 +111,13 @@ public class RewardObject : MonoBehaviour {
 
 	public void StartSpit(int coinCount) {
         
-        int s = 1;
+        int rate = 1;
         if(coinCount >= 50)
         {
-            s = 2;
+            rate = 2;
         }
 
-        SpitCoin(coinCount, s, true);
+        SpitCoin(coinCount, rate, true);
 	}
 
     protected void SpitCoin(int count, int rate, bool first)

@@ -18,9 +18,9 @@ public class TitleBord : MonoBehaviour
 		_imageTrans = transform.Find("Img").GetComponent<RectTransform>();
 		_titleTrans = transform.Find("Titles").GetComponent<RectTransform>();
 		gameObject.SetActive(true);
-		var posX = _titleTrans.anchoredPosition3D;
-		posX.x = 800f;
-		_titleTrans.anchoredPosition3D = posX;
+		var pos = _titleTrans.anchoredPosition3D;
+		pos.x = 800f;
+		_titleTrans.anchoredPosition3D = pos;
 	}
 
 	public void Die()
@@ -84,12 +84,12 @@ public class TitleBord : MonoBehaviour
 			_seq.Kill();
 		}
 		gameObject.SetActive(true);
-		var posX = _imageTrans.anchoredPosition3D;
-		posX.x = 800f;
-		_imageTrans.anchoredPosition3D = posX;
-		posX = _titleTrans.anchoredPosition3D;
-		posX.x = 800f;
-		_titleTrans.anchoredPosition3D = posX;
+		var pos = _imageTrans.anchoredPosition3D;
+		pos.x = 800f;
+		_imageTrans.anchoredPosition3D = pos;
+		pos = _titleTrans.anchoredPosition3D;
+		pos.x = 800f;
+		_titleTrans.anchoredPosition3D = pos;
 
 		var seq = DOTween.Sequence();
 		if (isAuto)

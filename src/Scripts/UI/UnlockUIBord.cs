@@ -61,8 +61,8 @@ public class UnlockUIBord : MonoBehaviour
 			return;
 		}
 
-		var score1 = (float)_main.Score.OldScore.ToString().Length * _main.Score.OldScore.ToString().Length;
-		var count = Mathf.RoundToInt(_main.Score.OldScore / score1);
+		var digitsSquared = (float)_main.Score.OldScore.ToString().Length * _main.Score.OldScore.ToString().Length;
+		var count = Mathf.RoundToInt(_main.Score.OldScore / digitsSquared);
 		if (count < 1)
 		{
 			count = 1;
