@@ -46,7 +46,7 @@ public class NotifyManager : MonoBehaviour {
         AddLocalPushAndroid(minute, TEXT_EN);
     }
     
-    protected void SetNotifyStr2(double minute) {
+    protected void SetNotifyRandomStr(double minute) {
         string str = _strListEN[UnityEngine.Random.Range(0, _strListEN.Count)];
 
         AddLocalPushAndroid(minute, str);
