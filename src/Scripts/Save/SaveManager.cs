@@ -131,7 +131,7 @@ public class SaveManager : MonoBehaviour
 		_saveData.oldSpGiftScore = _main.SpGift.OldSpitScore;
 
 		string dataStr = JsonMapper.ToJson (_saveData);
-		ES2.Save (dataStr, "tmlcsd_2");
+		ES2.Save (dataStr, StringData.SAVE_FILENAME);
 
 		if (isForceSave) {
 			PlayerPrefs.Save ();
@@ -141,7 +141,7 @@ public class SaveManager : MonoBehaviour
 
 	public bool HasSaveData ()
 	{
-		if (ES2.Exists ("tmlcsd_2")) {
+		if (ES2.Exists (StringData.SAVE_FILENAME)) {
 			return true;
 		}
 
@@ -154,11 +154,11 @@ public class SaveManager : MonoBehaviour
 		_main = MainController.Instance;
 		_saveData = new MainSaveData ();
 
-		if (!ES2.Exists ("tmlcsd_2")) {
+		if (!ES2.Exists (StringData.SAVE_FILENAME)) {
 			return _saveData;
 		}
 
-		string str = ES2.Load<string> ("tmlcsd_2");
+		string str = ES2.Load<string> (StringData.SAVE_FILENAME);
 		_saveData = JsonMapper.ToObject<MainSaveData> (str);
 
 		return _saveData;
